@@ -892,6 +892,7 @@ namespace ZipFileReader
                 {
                     try
                     {
+                        objContactProp1 = new ContactProperties();
                         m_intContactCount = m_intContactCount + 1;
                         this.ProcessingSingleNode(objNode1, ref objContactProp1);
                         if (ContactComplition != null)

@@ -22,6 +22,7 @@ namespace OLMManager
         private Queue    m_objQueue     = null;
         private volatile bool m_bReadQueue = true;
         private int      m_intFileId     = -1;
+        private DataAccessLayer.StoreType m_objStoreType = DataAccessLayer.StoreType.MSAccess;
 
         public static log4net.ILog m_objLog4Net = log4net.LogManager.GetLogger("AddOLMToDatabase");
 
@@ -62,6 +63,7 @@ namespace OLMManager
 
                 //getting connection string from application config file.
                 m_strConnString = ConfigurationSettings.AppSettings["OLM_Mail"];
+                m_objStoreType = (DataAccessLayer.StoreType)Enum.Parse(typeof(DataAccessLayer.StoreType), ConfigurationSettings.AppSettings["StoreType"]);
 
                 //getting the path of the executable
                 strPath = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);    
@@ -117,7 +119,7 @@ namespace OLMManager
                 m_objLog4Net.Debug("-------------------------- In callReadZipFile (OLMManager.dll)------------------------");
 
                
-                DataAccessLayer f_objdb = new DataAccessLayer(m_strConnString,DataAccessLayer.StoreType.MSAccess);
+                DataAccessLayer f_objdb = new DataAccessLayer(m_strConnString,m_objStoreType);
 
               
                 //checking whether the same file is being read by the user or not.
@@ -131,6 +133,7 @@ namespace OLMManager
                     {
                         StrFilter = FileFields.StrFileID + " = "+ m_intFileId;
                         deleteEntryFromTable(TableName.StrTBLFile,StrFilter);
+                        callToDeleteTable(m_intFileId);
                     }
 
                     //Read The file and get its size and send it to method which enters information to database.
@@ -502,7 +505,7 @@ namespace OLMManager
             DataAccessLayer f_objdb = null;
             try
             {
-                f_objdb = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                f_objdb = new DataAccessLayer(m_strConnString, m_objStoreType);
                 p_strPath = p_strPath.Replace('\'', '_');
               
                 string[] strField   ={FolderFields.StrFolderID};
@@ -549,7 +552,7 @@ namespace OLMManager
             DataAccessLayer f_objdb = null;
             try
             {
-                f_objdb = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                f_objdb = new DataAccessLayer(m_strConnString, m_objStoreType);
                 p_strPath = p_strPath.Replace('\'', '_');
 
                 string[] strField   ={FolderFields.StrFolderID};
@@ -605,7 +608,7 @@ namespace OLMManager
             DataAccessLayer f_objdb = null;
             try
             {
-                f_objdb = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                f_objdb = new DataAccessLayer(m_strConnString, m_objStoreType);
                 string[] strField   ={MailFields.StrMailId};
                 Filter[] filter ={new Filter(),new Filter(),new Filter()};
                 filter[0].FieldName = MailFields.StrStartOff;
@@ -657,7 +660,7 @@ namespace OLMManager
             DataAccessLayer f_objdb = null;
             try
             {
-                f_objdb = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                f_objdb = new DataAccessLayer(m_strConnString, m_objStoreType);
                 
                 string[] strField   ={FileFields.StrFileID};
 
@@ -703,7 +706,7 @@ namespace OLMManager
             string strFilter = string.Empty;
             try
             {
-                f_objdb = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                f_objdb = new DataAccessLayer(m_strConnString, m_objStoreType);
 
                 string[] strField	={CalendarFields.StrCalId, 
                                       CalendarFields.StrSummary,
@@ -814,7 +817,7 @@ namespace OLMManager
             DataAccessLayer m_dalEmp = null;
             try
             {
-                m_dalEmp = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                m_dalEmp = new DataAccessLayer(m_strConnString, m_objStoreType);
 
                 StringBuilder stbld = new StringBuilder();
 
@@ -846,7 +849,7 @@ namespace OLMManager
             string strFilter = string.Empty;
             try
             {
-                f_objdb = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                f_objdb = new DataAccessLayer(m_strConnString, m_objStoreType);
 
                 string[] strField	={TaskFields.StrTaskId, 
                                       TaskFields.StrName,
@@ -894,7 +897,7 @@ namespace OLMManager
             string strFilter = string.Empty;
             try
             {
-                f_objdb = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                f_objdb = new DataAccessLayer(m_strConnString, m_objStoreType);
 
                 string[] strField	={ContactFields.StrName, 
                                       ContactFields.StrCellPhone,
@@ -1184,7 +1187,7 @@ namespace OLMManager
             DataAccessLayer objdb           = null;
             try
             {
-                objdb = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                objdb = new DataAccessLayer(m_strConnString, m_objStoreType);
                
                 string[] strFolderField    ={FolderFields.StrFolderName,FolderFields.StrPath,FolderFields.StrFileId};
                 string[] strFolderValues   ={p_strFolderName,p_strFolderPath,p_intFileId.ToString()};
@@ -1287,7 +1290,7 @@ namespace OLMManager
             bool bConditvalue = false;
             try
             {
-                m_dalEmp = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                m_dalEmp = new DataAccessLayer(m_strConnString, m_objStoreType);
 
                 f_objValues = removeInvalidCharforDB(f_objValues);
                 
@@ -1310,7 +1313,7 @@ namespace OLMManager
             DataAccessLayer m_dalEmp = null;
             try
             {
-                m_dalEmp = new DataAccessLayer(m_strConnString , DataAccessLayer.StoreType.MSAccess);
+                m_dalEmp = new DataAccessLayer(m_strConnString , m_objStoreType);
                 
                 StringBuilder stbld = null;
                 bool bResult = false;
@@ -1319,7 +1322,7 @@ namespace OLMManager
                 foreach (string strtable in strTableNames)
                 {
                     stbld = new StringBuilder();
-                    stbld.Append("DELETE * FROM ");
+                    stbld.Append("DELETE FROM ");
                     stbld.Append(strtable);
 
                     bResult = m_dalEmp.ExecuteQuery(stbld);
@@ -1346,7 +1349,7 @@ namespace OLMManager
             DataAccessLayer m_dalEmp = null;
             try
             {
-                m_dalEmp = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                m_dalEmp = new DataAccessLayer(m_strConnString, m_objStoreType);
 
                 StringBuilder stbld = null;
                 bool bResult = false;
@@ -1355,7 +1358,7 @@ namespace OLMManager
                 foreach (string strtable in strTableNames)
                 {
                     stbld = new StringBuilder();
-                    stbld.Append("DELETE * FROM ");
+                    stbld.Append("DELETE FROM ");
                     stbld.Append(strtable);
                     stbld.Append(" WHERE FileId = ");
                     stbld.Append(p_intFileId);
@@ -1390,7 +1393,7 @@ namespace OLMManager
 
             try
             {
-                m_dalEmp = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                m_dalEmp = new DataAccessLayer(m_strConnString, m_objStoreType);
                 intFolderId = fetchFolderIdFromPath(p_strFolderPath,p_intFileId);
                 
                 if (intFolderId == 0)
@@ -1440,7 +1443,7 @@ namespace OLMManager
 
             try
             {
-                m_dalEmp = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                m_dalEmp = new DataAccessLayer(m_strConnString, m_objStoreType);
                 
                 string[] strFolderInfo = {FolderFields.StrFolderID, 
                                           FolderFields.StrPath};
@@ -1478,7 +1481,7 @@ namespace OLMManager
             try
             {
                 stbld = new StringBuilder();
-                m_dalEmp = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                m_dalEmp = new DataAccessLayer(m_strConnString, m_objStoreType);
                 stbld.Append("SELECT ");
                 stbld.Append("[" + FileFields.StrFileID + "],");
                 stbld.Append("[" + FileFields.StrFileName + "],");
@@ -1515,7 +1518,7 @@ namespace OLMManager
 
             try
             {
-                m_dalEmp = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                m_dalEmp = new DataAccessLayer(m_strConnString, m_objStoreType);
 
                 string[] strAttachmentInfo ={AttachmentFields.StrFileName, AttachmentFields.StrStartOffset, AttachmentFields.StrEndOffset};
                 
@@ -1615,7 +1618,7 @@ namespace OLMManager
 
             try
             {
-                objdb = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                objdb = new DataAccessLayer(m_strConnString, m_objStoreType);
 
                 string[] strField   = {FileFields.StrStatus,FileFields.StrScanTime};
                 string[] strValue   = {p_strStatus,p_strScanTime};
@@ -1653,11 +1656,11 @@ namespace OLMManager
             DataAccessLayer f_objdb = null;
             try
             {
-                f_objdb = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                f_objdb = new DataAccessLayer(m_strConnString, m_objStoreType);
                 StringBuilder stbld = new StringBuilder();
 
 
-                stbld.Append("DELETE * FROM ");
+                stbld.Append("DELETE FROM ");
                 stbld.Append(p_strTableName);
                 stbld.Append(" WHERE ");
                 stbld.Append(p_strFilter);
@@ -1680,7 +1683,7 @@ namespace OLMManager
 
             try
             {
-                m_dalEmp = new DataAccessLayer(m_strConnString, DataAccessLayer.StoreType.MSAccess);
+                m_dalEmp = new DataAccessLayer(m_strConnString, m_objStoreType);
 
                 f_objSet = m_dalEmp.ExecuteRead(p_objBuilder);
 

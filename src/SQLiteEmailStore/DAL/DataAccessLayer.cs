@@ -1120,7 +1120,7 @@ namespace PrinoVex.Archiving.Engine
                 {
                     if (fields.Length > 0)
                     {
-                        selectQuery.Append(string.Join(",", fields));
+                        selectQuery.Append("[" + string.Join("],[", fields) + "]");
                     }
                     else
                         selectQuery.Append("*");
