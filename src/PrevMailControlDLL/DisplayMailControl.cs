@@ -462,7 +462,7 @@ namespace SelriVel.Migration.Tools
             {
                 WebBrowser l_objBrowser = new WebBrowser();
                 l_objBrowser.Dock = DockStyle.Fill;
-                String l_pathHtml = Application.StartupPath + @"\Page\preview.html";
+                String l_pathHtml = Path.Combine(Application.StartupPath, Path.Combine("Page", "preview.html"));
                 Uri l_uriHtml = new Uri(l_pathHtml);
                 l_objBrowser.Url = l_uriHtml;
                 pnlBack.Controls.Clear();

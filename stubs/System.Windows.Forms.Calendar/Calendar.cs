@@ -127,7 +127,7 @@ namespace System.Windows.Forms.Calendar
                     Rectangle objBox = new Rectangle(objCell.X + 2, intTop, objCell.Width - 4, Font.Height + 2);
                     using (SolidBrush objBrush = new SolidBrush(objItem.BackColor))
                         e.Graphics.FillRectangle(objBrush, objBox);
-                    e.Graphics.DrawString(objItem.StartDate.ToShortTimeString() + " " + objItem.Text, Font, objItem.BackColor.GetBrightness() < 0.5f ? Brushes.White : Brushes.Black, objBox);
+                    e.Graphics.DrawString(objItem.StartDate.ToShortTimeString() + " " + objItem.Text, Font, objItem.BackColor.GetBrightness() <= 0.5f ? Brushes.White : Brushes.Black, objBox);
                     m_objDrawn.Add(new KeyValuePair<Rectangle, CalendarItem>(objBox, objItem));
                     intTop += objBox.Height + 2;
                 }

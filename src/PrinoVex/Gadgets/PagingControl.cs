@@ -32,6 +32,14 @@ namespace PrinoVex.Gadgets
             DataGrid.RowHeadersVisible = false;
             DataGrid.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             DataGrid.Dock = DockStyle.Fill;
+            DataGrid.BindingContext = new BindingContext();
+            DataGrid.AutoGenerateColumns = false;
+            foreach (DataColumn objColumn in p_objTable.Columns)
+            {
+                DataGridViewTextBoxColumn objGridColumn = new DataGridViewTextBoxColumn();
+                objGridColumn.Name = objGridColumn.DataPropertyName = objGridColumn.HeaderText = objColumn.ColumnName;
+                DataGrid.Columns.Add(objGridColumn);
+            }
 
             FlowLayoutPanel pnlPager = new FlowLayoutPanel();
             pnlPager.Dock = DockStyle.Bottom;
@@ -46,7 +54,17 @@ namespace PrinoVex.Gadgets
 
             Controls.Add(DataGrid);
             Controls.Add(pnlPager);
-            showPage(0);
+        }
+
+        /// <summary>
+        /// Binds the first page once the control has a parent, after its user has subscribed to the grid's events.
+        /// The grid keeps its own binding context and columns, so that binding again keeps the columns its user hid.
+        /// </summary>
+        protected override void OnParentChanged(EventArgs e)
+        {
+            base.OnParentChanged(e);
+            if (Parent != null && DataGrid.DataSource == null)
+                showPage(0);
         }
 
         /// <summary>

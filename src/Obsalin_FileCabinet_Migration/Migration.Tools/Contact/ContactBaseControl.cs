@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using log4net;
 using PrinoVex.Gadgets;
-using MigrationDataAccess;
 
 namespace SelriVel.Migration.Tools
 {
