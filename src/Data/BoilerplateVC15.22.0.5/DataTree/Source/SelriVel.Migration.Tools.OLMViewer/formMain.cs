@@ -852,6 +852,7 @@ namespace SelriVel.Migration.Tools
                 {
                     Message.bFirstTime = false;
                     Message.bIsCopyDone = true;
+                    Message.bFileScanning = false;
                     Util.ShowAlert(Message.StrCompanyName, Message.StrAppName, "File is already scanned.", Choice.OK, IconType.INFORMATION);
                     if (onLoadCntrl != null)
                         onLoadCntrl();
