@@ -50,6 +50,7 @@ namespace SelriVel.Migration.Tools
         {
             if (disposing && Modal && Visible)
             {
+                m_objTimer.Stop();
                 DialogResult = DialogResult.OK;
                 return;
             }

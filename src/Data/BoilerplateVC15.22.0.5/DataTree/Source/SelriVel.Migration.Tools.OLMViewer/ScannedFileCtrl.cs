@@ -31,7 +31,7 @@ namespace SelriVel.Migration.Tools
             m_objPagingCntrl = new PagingControl(objTable, 10);
             m_objPagingCntrl.Dock = DockStyle.Fill;
             m_objPagingCntrl.DataGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            m_objPagingCntrl.DataGrid.DataBindingComplete += delegate { m_objPagingCntrl.DataGrid.Columns["FileId"].Visible = false; };
+            m_objPagingCntrl.DataGrid.Columns["FileId"].Visible = false;
             m_objPagingCntrl.DataGrid.CellDoubleClick += delegate { openSelectedFile(); };
             Button btnOpen = new Button();
             btnOpen.Text = "Open";
