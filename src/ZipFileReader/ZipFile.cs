@@ -1232,18 +1232,21 @@ namespace ZipFileReader
 
                 foreach (XmlNode objNode1 in objAttendeeNodelist)
                 {
-                    strAttendeeAddr = ""; strAttendeeName = ""; strAttendeeType = "";
+                    if (objNode1 != objAttendeeNodelist[0])
+                    {
+                        strAttendeeAddr += ","; strAttendeeName += ","; strAttendeeType += ",";
+                    }
                     if (objNode1.Attributes["OPFCalendarAttendeeAddress"] != null)
                     {
                         strAttendeeAddr = strAttendeeAddr + this.RetrieveAttendee("OPFCalendarAttendeeAddress", objNode1);
                     }
                     if (objNode1.Attributes["OPFCalendarAttendeeName"] != null)
                     {
-                        strAttendeeName = this.RetrieveAttendee("OPFCalendarAttendeeName", objNode1);
+                        strAttendeeName += this.RetrieveAttendee("OPFCalendarAttendeeName", objNode1);
                     }
                     if (objNode1.Attributes["OPFCalendarAttendeeType"] != null)
                     {
-                        strAttendeeType = this.RetrieveAttendee("OPFCalendarAttendeeType", objNode1);
+                        strAttendeeType += this.RetrieveAttendee("OPFCalendarAttendeeType", objNode1);
                     }
                     p_objCalendarProp.StrAttendeeAddr = strAttendeeAddr;
                     p_objCalendarProp.StrAttendeeName = strAttendeeName;
@@ -1979,8 +1982,8 @@ namespace ZipFileReader
                 }
                 if (strValue != null || strValue != "")
                 {
-                    objChilkat.fromName = strValue;
-                    p_objMailProp.StrSenderName = strValue;
+                    objChilkat.fromName = strName;
+                    p_objMailProp.StrSenderName = strName;
                 }
                 if (strValue != null || strValue != "")
                 {
@@ -1988,8 +1991,8 @@ namespace ZipFileReader
                 }
                 if (strValue != null || strValue != "")
                 {
-                    objChilkat.FromAddress = strName;
-                    p_objMailProp.StrSenderEmailAddr = strName;
+                    objChilkat.FromAddress = strValue;
+                    p_objMailProp.StrSenderEmailAddr = strValue;
                 }
                 #endregion
                 #region TO

@@ -1,9 +1,14 @@
 using System;
+using System.Collections.Specialized;
+using System.Configuration;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Threading;
 using OLMManager;
+using PrinoVex.Archiving.Engine;
 using Xunit;
 
 namespace OLMViewer.Tests
@@ -23,7 +28,7 @@ namespace OLMViewer.Tests
 
             DataRow mail = db.getEmailsFromFolderPath("Inbox", fileId).Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal("Quarterly report", mail["Subject"]);
-            Assert.Equal("ann@example.com", mail["MailFrom"]);
+            Assert.Equal("ann", mail["MailFrom"]);
             Assert.Equal("bob@example.com,cy@example.com", mail["To"]);
             Assert.Equal("dee@example.com", mail["CC"]);
             long start = Convert.ToInt64(mail["StartOffset"]), end = Convert.ToInt64(mail["EndOffset"]);
@@ -38,6 +43,9 @@ namespace OLMViewer.Tests
             DataTable calendar = db.getCalendarInfoFromDB(fileId.ToString()).Tables[0];
             DataRow meeting = calendar.Rows.Cast<DataRow>().Single(r => r["Summary"].ToString() == "Team meeting");
             Assert.Equal("Room 4", meeting["Location"]);
+            Assert.Equal("bob@example.com,cy@example.com", meeting["Attendee"]);
+            // each event keeps the folder id the scan hands in (0), not the file id
+            Assert.Equal(new[] { "0" }, db.getAllCalendar(fileId).Tables[0].Rows.Cast<DataRow>().Select(r => r["FolderId"].ToString()).Distinct());
             Assert.Equal(new DateTime(2026, 12, 7, 9, 0, 0), DateTime.Parse(meeting["EventStartTime"].ToString()));
             Assert.Equal("Weekly", meeting["RecPattern"]);
             Assert.Equal("Monday", meeting["Days"]);
@@ -71,6 +79,46 @@ namespace OLMViewer.Tests
             db.updateFileInfo("yes", "0.1 Min", fileId);
             Assert.True(new AddOLMToDatabase().callReadZipFile(olm, ""));
             Assert.Equal(fileId, db.fetchFileId(olm, "yes"));
+        }
+
+        [Fact]
+        public void OneImporterStoresTheMailsOfEachArchiveItReads()
+        {
+            Store.Reset();
+            AddOLMToDatabase add = new AddOLMToDatabase();
+            AutoResetEvent done = new AutoResetEvent(false);
+            add.CompletionEvent += () => done.Set();
+            foreach (string olm in new[] { OlmFile.Write(Store.Sample()), OlmFile.Write(Store.Sample()) })
+            {
+                Assert.False(add.callReadZipFile(olm, ""));
+                Assert.True(done.WaitOne(60000), "the scan did not complete");
+            }
+            Assert.Equal(4, add.getResultOfSelectQuery(new StringBuilder("SELECT Subject FROM Emails")).Tables[0].Rows.Count);
+        }
+
+        [Fact]
+        public void TheStoreWritesQuotesNullsAndDecimalsWhateverTheCulture()
+        {
+            Store.Reset();
+            DataAccessLayer dal = new DataAccessLayer(ConfigurationManager.AppSettings["OLM_Mail"].Replace("startup", AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/')), DataAccessLayer.StoreType.SQLite);
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            ListDictionary types = new ListDictionary { { "Location", "System.Object" }, { "Size", "System.Double" } };
+            string bySize;
+            try
+            {
+                Filter[] values = { new Filter { FieldName = "FileName", Value = "O'Brien.olm" }, new Filter { FieldName = "Location", Value = "/mail/O'Brien.olm" },
+                    new Filter { FieldName = "Size", Value = 1.5 } };
+                Assert.True(dal.CreateRecord("File_Info", values, types));
+                Assert.True(dal.UpdateRecord("File_Info", new[] { "Status", "ScanTime" }, new[] { "yes", null }, "FileId", "1"));
+                bySize = dal.prepareFilter(new[] { new Filter { FieldName = "Size", Value = 1.5 } }, types);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            DataRow file = dal.ReadRecord("File_Info", new[] { "FileName", "Location", "Size", "Status" }, bySize).Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(new object[] { "O'Brien.olm", "/mail/O'Brien.olm", "1.5", "yes" }, file.ItemArray);
         }
     }
 }

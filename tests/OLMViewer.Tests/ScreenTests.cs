@@ -34,7 +34,7 @@ namespace OLMViewer.Tests
 
             MSGPreview preview = Dialogs.Find<MSGPreview>(form).Single();
             string header = Dialogs.Find<Label>(preview).Single().Text;
-            Assert.Contains("From: ann@example.com", header);
+            Assert.Contains("From: ann", header);
             Assert.Contains("Subject: Quarterly report", header);
             Assert.Contains("Attachments: report.txt", header);
             Assert.Equal("Please find the report attached.", Dialogs.Find<TextBox>(preview).Single().Text);

@@ -37,6 +37,8 @@ namespace OLMViewer.Tests
                 Entry("Accounts/me@example.com/Calendar.xml", "<appointments><appointment>"
                     + "<OPFCalendarEventCopySummary>Team meeting</OPFCalendarEventCopySummary>"
                     + "<OPFCalendarEventCopyLocation>Room 4</OPFCalendarEventCopyLocation>"
+                    + "<OPFCalendarEventCopyAttendeeList><appointmentAttendee OPFCalendarAttendeeAddress=\"bob@example.com\"/>"
+                    + "<appointmentAttendee OPFCalendarAttendeeAddress=\"cy@example.com\"/></OPFCalendarEventCopyAttendeeList>"
                     + "<OPFCalendarEventCopyStartTime>2026-12-07T09:00:00</OPFCalendarEventCopyStartTime>"
                     + "<OPFCalendarEventCopyEndTime>2026-12-07T10:00:00</OPFCalendarEventCopyEndTime>"
                     + "<OPFCalendarEventIsRecurring>1</OPFCalendarEventIsRecurring>"

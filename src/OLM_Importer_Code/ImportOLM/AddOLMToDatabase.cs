@@ -154,6 +154,7 @@ namespace OLMManager
                    
                    
                     //staring a thread which will read from Mail Queue till (m_bReadQueue) is false.
+                    m_bReadQueue = true;
                     Thread objThread = new Thread(new ThreadStart(this.DeQueueFileEntry));
                     objThread.Start();
 
@@ -312,7 +313,7 @@ namespace OLMManager
                            f_objCalProperties.StrCalEndTime, f_objCalProperties.StrIsRecurring, f_objCalProperties.StrRecPattern,
                            f_objCalProperties.StrDays, f_objCalProperties.StrSummary, f_objCalProperties.StrDescPlainBody,
                            f_objCalProperties.StrLocation, f_objCalProperties.StrAttendeeAddr, f_objCalProperties.StrTimeZone,
-                           f_objCalProperties.StrCategoryList, p_strFileId.ToString(), p_strFileId, f_objCalProperties.StrMonth, 
+                           f_objCalProperties.StrCategoryList, p_intFolderId.ToString(), p_strFileId, f_objCalProperties.StrMonth, 
                            f_objCalProperties.StrDayOfMonth,f_objCalProperties.StrWeek, f_objCalProperties.BNoEndDate.ToString(),
                            f_objCalProperties.BAllDayEvent.ToString(),f_objCalProperties.StrAttendeeName,f_objCalProperties.StrAttendeeType,
                            f_objCalProperties.StrOccurrences,f_objCalProperties.StrReminderMinB4Start,f_objCalProperties.StrBusyStatus,

@@ -358,7 +358,7 @@ namespace PrinoVex.Archiving.Engine
                     if (int.TryParse(data[i], out value))
                         updateQuery.Append(fields[i] + " =  " + data[i] + "  ,");
                     else
-                        updateQuery.Append(fields[i] + " = '" + data[i].Replace("'", "''").Replace("\0", "\\0") + "' ,");
+                        updateQuery.Append(fields[i] + " = '" + (data[i] == null ? null : data[i].Replace("'", "''").Replace("\0", "\\0")) + "' ,");
                 }
 
                 string temp = updateQuery.ToString();
@@ -534,17 +534,17 @@ namespace PrinoVex.Archiving.Engine
                             result = Convert.ToInt32(vFieldValue).ToString();
                             break;
                         case ("System.Double"):
-                            result = Convert.ToDouble(vFieldValue).ToString();
+                            result = Convert.ToDouble(vFieldValue).ToString(System.Globalization.CultureInfo.InvariantCulture);
                             break;
                         default:
-                            result = "'" + vFieldValue + "'";
+                            result = "'" + Convert.ToString(vFieldValue).Replace("'", "''") + "'";
                             break;
 
                     }
                 }
                 else
                 {
-                    result = "'" + vFieldValue + "'";
+                    result = "'" + Convert.ToString(vFieldValue).Replace("'", "''") + "'";
                 }
 
             }
@@ -732,6 +732,7 @@ namespace PrinoVex.Archiving.Engine
                                     break;
 
                                 case ("System.Double"):
+                                    value = Convert.ToString(filter.Value, System.Globalization.CultureInfo.InvariantCulture);
                                     break;
 
                                 default:
