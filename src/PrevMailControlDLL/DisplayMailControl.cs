@@ -69,10 +69,10 @@ namespace SelriVel.Migration.Tools
                     if (l_strPath.Contains(Message.StrCal))
                     {
                         tblCalView.Visible = true;
-                        Message.bLoadTaskView = false;
-                        Message.bLoadContactView = false;
                          l_objDBResult = l_objAddOLMToDB.getCalendarInfoFromDB(Message.IntFileId.ToString());
                          loadCalenderInfoToGridView(l_objDBResult);
+                        Message.bLoadTaskView = false;
+                        Message.bLoadContactView = false;
                     }
                     else if (l_strPath.Contains(Message.StrTask))
                     {
@@ -171,7 +171,7 @@ namespace SelriVel.Migration.Tools
                     m_objPagingCntrl.DataGrid.Columns["hasAttachment"].Visible = false;
                     m_objPagingCntrl.DataGrid.Columns["EmailID"].Visible = false;
                     m_objPagingCntrl.DataGrid.Columns["CC"].Visible = false;
-                    l_objSelectedRow = m_objPagingCntrl.DataGrid.Rows[0];
+                    l_objSelectedRow = m_objPagingCntrl.DataGrid.Rows.Count > 0 ? m_objPagingCntrl.DataGrid.Rows[0] : null;
                     displayMailToBrowser(l_objSelectedRow);
                     pnlBack.Controls.Clear();
                     pnlBack.Controls.Add(splitContainerBody);

@@ -18,7 +18,11 @@ namespace OLMViewer.Tests
         {
             Store.Reset();
             string olm = OlmFile.Write(Store.Sample());
-            new AddOLMToDatabase().updateFileInfo("yes", "0.1 Min", Store.Scan(olm));
+            AddOLMToDatabase db = new AddOLMToDatabase();
+            int fileId = Store.Scan(olm);
+            foreach (string folder in new[] { "Calendar", "Task", "Archive" })
+                db.callInsertFolderInfo(folder, folder, fileId);
+            db.updateFileInfo("yes", "0.1 Min", fileId);
             formMain form = new formMain();
             form.Show();
             form.loadScannedFileControl();
@@ -29,8 +33,9 @@ namespace OLMViewer.Tests
 
             TreeNode root = Dialogs.Find<TreeView>(form).Single().Nodes.Cast<TreeNode>().Single();
             Assert.Equal(System.IO.Path.GetFileNameWithoutExtension(olm), root.Text);
-            Assert.Equal(new[] { "Inbox", "Sent Items" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
-            root.TreeView.SelectedNode = root.Nodes.Cast<TreeNode>().Single(n => n.Text == "Inbox");
+            Assert.Equal(new[] { "Archive", "Calendar", "Inbox", "Sent Items", "Task" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+            Action<string> select = folder => root.TreeView.SelectedNode = root.Nodes.Cast<TreeNode>().Single(n => n.Text == folder);
+            select("Inbox");
 
             MSGPreview preview = Dialogs.Find<MSGPreview>(form).Single();
             string header = Dialogs.Find<Label>(preview).Single().Text;
@@ -39,6 +44,13 @@ namespace OLMViewer.Tests
             Assert.Contains("Attachments: report.txt", header);
             Assert.Equal("Please find the report attached.", Dialogs.Find<TextBox>(preview).Single().Text);
             Assert.Contains(Dialogs.Find<Label>(form), l => l.Text == "Mail Count: 1");
+
+            select("Task");
+            select("Calendar");
+            select("Archive");
+            Assert.Contains(Dialogs.Find<Label>(form), l => l.Text == "Mail Count: 0");
+            Assert.True(Dialogs.Find<SplitContainer>(form).Single(s => s.Name == "splitContainerBody").Visible);
+            Assert.Equal("pnlCalendar", Dialogs.Find<TableLayoutPanel>(form).Single(t => t.Name == "tblCalView").Controls.Cast<Control>().Single().Name);
             form.Hide();
         }
 
@@ -55,12 +67,36 @@ namespace OLMViewer.Tests
         }
 
         [Fact]
+        public void EachCalendarStepsByItsOwnViewAndAClickOnItsEmptyGridIsHarmless()
+        {
+            DataTable events = new DataTable();
+            using (Form form = new Form())
+            {
+                form.Show();
+                CalendarEventControl daily = new CalendarEventControl(new List<ItemInfo>(), events);
+                form.Controls.Add(daily);
+                Dialogs.Find<Button>(daily).Single(b => b.Name == "btnDaily").PerformClick();
+                CalendarEventControl monthly = new CalendarEventControl(new List<ItemInfo>(), events);
+                form.Controls.Add(monthly);
+                Dialogs.Find<Button>(monthly).Single(b => b.Name == "btnRight").PerformClick();
+                DateTime monday = DateTime.Today;
+                while (monday.DayOfWeek != DayOfWeek.Monday)
+                    monday = monday.AddDays(-1);
+                Assert.Equal(monday.AddDays(35).ToLongDateString(), Dialogs.Find<Label>(monthly).Single(l => l.Name == "lblDate").Text);
+
+                monthly.loadPagingControl(events);
+                DataGridView grid = Dialogs.Find<DataGridView>((Control)typeof(CalendarEventControl).GetField("m_objPagingCntrl", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(monthly)).Single();
+                typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { EventArgs.Empty });
+            }
+        }
+
+        [Fact]
         public void ContactsShowTwelveAPageAndSearchByName()
         {
             Store.Reset();
             List<KeyValuePair<string, string>> entries = new List<KeyValuePair<string, string>>
             {
-                Store.Entry("Accounts/me@example.com/Contacts.xml", "<contacts>" + string.Concat(Enumerable.Range(1, 13).Select(i =>
+                Store.Entry("Accounts/me@example.com/Contacts.xml", "<contacts>" + string.Concat(Enumerable.Range(1, 24).Select(i =>
                     "<contact><OPFContactCopyFirstName>Person</OPFContactCopyFirstName><OPFContactCopyLastName>" + i.ToString("00")
                     + "</OPFContactCopyLastName></contact>")) + "</contacts>")
             };
@@ -74,15 +110,30 @@ namespace OLMViewer.Tests
                 Func<IEnumerable<string>> names = () => Dialogs.Find<ContactControl>(cards).Select(c => Dialogs.Find<Label>(c).First(l => l.Name == "lblName").Text);
                 Assert.Equal(12, names().Count());
 
-                LinkLabel next = Dialogs.Find<LinkLabel>(cards).Single(l => l.Name == "lnkLblNext");
-                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(next, new object[] { new LinkLabelLinkClickedEventArgs(next.Links[0]) });
-                Assert.Equal(new[] { "Person 13" }, names());
+                Func<string, LinkLabel> link = name => Dialogs.Find<LinkLabel>(cards).Single(l => l.Name == name);
+                Action<string> click = name => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(link(name), new object[] { new LinkLabelLinkClickedEventArgs(link(name).Links[0]) });
+                click("lnkLblNext");
+                Assert.Equal("Person 13", names().First());
+                Assert.Equal(12, names().Count());
+                Assert.False(link("lnkLblNext").Enabled || link("lnklblLast").Enabled);
+                click("lnklblLast");
+                click("lnkLblPrevious");
+                Assert.Equal(Enumerable.Range(1, 12).Select(i => "Person " + i.ToString("00")), names());
 
                 TextBox search = Dialogs.Find<TextBox>(cards).Single();
                 Button find = Dialogs.Find<Button>(cards).Single();
-                search.Text = "Person 07";
+                click("lnkLblNext");
+                search.Text = "Person";
                 find.PerformClick();
-                Assert.Equal(new[] { "Person 07" }, names());
+                Assert.False(link("lnkLblPrevious").Enabled || link("lnkLblFirst").Enabled);
+                search.Text = "1";
+                find.PerformClick();
+                Assert.Equal(new[] { 1, 10, 11, 12, 13, 14, 15, 16, 17, 18, 19, 21 }.Select(i => "Person " + i.ToString("00")), names());
+                Assert.False(link("lnkLblNext").Enabled);
+                search.Text = "Person";
+                find.PerformClick();
+                Assert.True(link("lnkLblNext").Enabled && link("lnklblLast").Enabled);
                 search.Text = "Nobody";
                 Assert.Contains("No such contact found.", Dialogs.Answer(find.PerformClick, "OK").Single());
                 search.Text = " ";

@@ -517,7 +517,7 @@ namespace SelriVel.Migration.Tools
                 m_intContactStrat = m_intContactStrat + m_intContactPageSize;
                 m_intContactEnd = m_intContactEnd + m_intContactPageSize;
 
-                if (m_intContactEnd > m_intTotalContact)
+                if (m_intContactEnd >= m_intTotalContact)
                 {
                     lnkLblNext.Enabled = false;
                     lnklblLast.Enabled = false;
@@ -643,7 +643,7 @@ namespace SelriVel.Migration.Tools
                 }
                 m_intCurrentContact = m_intContactStrat - 1;
 
-                m_intContactEnd = (m_intTotalContact / m_intContactPageSize + 1) * m_intContactPageSize;
+                m_intContactEnd = m_intContactStrat + m_intContactPageSize;
                 tblContactBase.Controls.Clear();
                 if (Message.StrIsSearch)
                 {
@@ -699,17 +699,22 @@ namespace SelriVel.Migration.Tools
                 m_objSearchDataTable = objSearchTable;
                 if (objSearchTable.Rows.Count > 0)
                 {
-                    //code to disable the link labels 
-                    if (objSearchTable.Rows.Count < m_intContactPageSize)
+                    //code to disable or enable the link labels 
+                    if (objSearchTable.Rows.Count <= m_intContactPageSize)
                     {
                         lnklblLast.Enabled = false;
                         lnkLblNext.Enabled = false;
+                    }
+                    else
+                    {
+                        lnklblLast.Enabled = true;
+                        lnkLblNext.Enabled = true;
                     }
                     
                   lblCount.Text = "Total Count: " + objSearchTable.Rows.Count;
                   m_intTotalContact = objSearchTable.Rows.Count;
                   Message.StrIsSearch = true;
-                  if (m_intTotalContact <= 12)
+                  if (m_intContactStrat == 0)
                   {
                       lnkLblFirst.Enabled = false;
                       lnkLblPrevious.Enabled = false;

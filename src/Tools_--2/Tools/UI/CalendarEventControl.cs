@@ -23,7 +23,7 @@ namespace SelriVel.Migration.Tools
         List<ItemInfo> m_objList;
         DataTable m_objDatatable;
         PagingControl m_objPagingCntrl;
-        static string m_strView = "m";
+        string m_strView = "m";
         Int32 m_intTotalEventCount;
         #endregion
 
@@ -462,9 +462,9 @@ namespace SelriVel.Migration.Tools
         /// <param name="e"></param>
         private void DataGrid_Click(object sender, EventArgs e)
         {
-            DataGridViewRow p_objSelectedRow = m_objPagingCntrl.DataGrid.SelectedRows[0];
             try
             {
+                DataGridViewRow p_objSelectedRow = m_objPagingCntrl.DataGrid.SelectedRows[0];
                 if (_ondatagridClick != null)
                 {
                     _ondatagridClick(p_objSelectedRow);
