@@ -1,4 +1,4 @@
--- Schema of OLM_Mail.db, the empty store that ships with the program (tables and columns of Adapters/OLM/OLMAdapter.cs).
+-- Schema of OLM_Mail.db, the empty store that ships with the program (tables and columns of OLMManager/TableFields.cs).
 CREATE TABLE File_Info ([FileId] INTEGER PRIMARY KEY AUTOINCREMENT, [FileName] TEXT, [Location] TEXT, [Size] TEXT, [Status] TEXT, [LastOn] TEXT, [ScanTime] TEXT);
 CREATE TABLE Folder ([FolderID] INTEGER PRIMARY KEY AUTOINCREMENT, [FolderName] TEXT, [FolderPath] TEXT, [FileId] INTEGER);
 CREATE TABLE Emails ([EmailID] INTEGER PRIMARY KEY AUTOINCREMENT, [Subject] TEXT, [MailFrom] TEXT, [SenderEmailAddress] TEXT, [To] TEXT, [CC] TEXT, [FolderID] INTEGER, [hasAttachment] TEXT, [ReceivedTime] TEXT, [SentOn] TEXT, [StartOffset] INTEGER, [EndOffset] INTEGER, [FileId] INTEGER);
