@@ -159,14 +159,12 @@ namespace SelriVel.Migration.Tools
 
         private void btnRight_Click(object sender, EventArgs e)
         {
-            string l_strSelected = "R";
-            MoveCalendarDaysAhead(l_strSelected);
+            MoveCalendarDaysAhead("R");
         }
 
         private void btnLeft_Click(object sender, EventArgs e)
         {
-            string l_strSelected = "L";
-            MoveCalendarDaysAhead(l_strSelected);
+            MoveCalendarDaysAhead("L");
         }
 
         private void btnRight_MouseHover(object sender, EventArgs e)
@@ -283,9 +281,7 @@ namespace SelriVel.Migration.Tools
             {
                 if (m_objList is List<ItemInfo>)
                 {
-                    List<ItemInfo> l_objList = new List<ItemInfo>();
-                    l_objList = (List<ItemInfo>)m_objList;
-                    foreach (ItemInfo LoopItem in l_objList)
+                    foreach (ItemInfo LoopItem in m_objList)
                     {
 
                         CalendarItem item;
@@ -404,8 +400,7 @@ namespace SelriVel.Migration.Tools
             try
             {
 
-                System.Windows.Forms.Calendar.CalendarItem p_item = new System.Windows.Forms.Calendar.CalendarItem(calendarEvent);
-                p_item = (System.Windows.Forms.Calendar.CalendarItem)p_obj;
+                CalendarItem p_item = (CalendarItem)p_obj;
                 SubInfo p_subInfo = (SubInfo)p_item._objVal;
                 CalendarTempProp Temprop = new CalendarTempProp();
                 Temprop.StrSummary = p_subInfo.StrSummary;

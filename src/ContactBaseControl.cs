@@ -687,10 +687,9 @@ namespace SelriVel.Migration.Tools
 
         private void searchContact(string p_SearchValue)
         {
-            DataTable objSearchTable = new DataTable();
             try
             {
-                objSearchTable = this.SelectRowsFromDataTable(m_objDatatable, "Name like '%" + EscapeLikeValue(p_SearchValue) + "%'").ToTable();
+                DataTable objSearchTable = this.SelectRowsFromDataTable(m_objDatatable, "Name like '%" + EscapeLikeValue(p_SearchValue) + "%'").ToTable();
                 
                 
                 m_intContactStrat = 0;

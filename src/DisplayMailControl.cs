@@ -527,13 +527,10 @@ namespace SelriVel.Migration.Tools
                     PreviewDetails.attachmentData l_objAttachData = null;
                     if (l_objDBResult != null && l_objDBResult.Tables[0] != null)
                     {
-                        DataColumn l_objColumn = l_objDBResult.Tables[0].Columns["FileName"];
-                        Object l_objTemp;
                         foreach (DataRow row in l_objDBResult.Tables[0].Rows)
                         {
                             l_objAttachData = new PreviewDetails.attachmentData();
-                            l_objTemp = row[0];
-                            l_objAttachData.FileName = l_objTemp.ToString();
+                            l_objAttachData.FileName = row[0].ToString();
                             l_objAttachList.Add(l_objAttachData);
                         }
                     }
@@ -881,8 +878,7 @@ namespace SelriVel.Migration.Tools
                 l_objMyReader = new System.IO.BinaryReader(l_objMyStream);
                 l_objMyStream.Seek(p_startOff, System.IO.SeekOrigin.Begin);
                 Int64 l_iSize = p_endOff - p_startOff;
-                byte[] l_objBuffer = new byte[l_iSize];
-                l_objBuffer = l_objMyReader.ReadBytes((int) l_iSize);
+                byte[] l_objBuffer = l_objMyReader.ReadBytes((int) l_iSize);
                 l_strData = System.Text.Encoding.UTF8.GetString(l_objBuffer);
                 l_strData = l_strData.Replace("]>", "]/>");
                 l_objDoc.LoadXml(l_strData);
@@ -912,8 +908,7 @@ namespace SelriVel.Migration.Tools
             {
                 DataGridViewImageColumn l_objBtnColumn = new DataGridViewImageColumn();
                 l_objBtnColumn.Name = " ";
-                DataGridViewColumn l_objViewBtn = l_objBtnColumn;
-                p_objGridview.Columns.Add(l_objViewBtn);
+                p_objGridview.Columns.Add(l_objBtnColumn);
                 m_bImageFirstTime = false;
                 p_objGridview.Columns[" "].DisplayIndex = 0;
                 p_objGridview.Columns[" "].Width = 20;

@@ -7,7 +7,6 @@ namespace SelriVel.Migration.Tools
     {
         private IContainer components;
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -19,7 +18,6 @@ namespace SelriVel.Migration.Tools
 
         #region Component Designer generated code
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void InitializeComponent()
         {
             this.pnlTask = new System.Windows.Forms.Panel();

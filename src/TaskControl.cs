@@ -5,19 +5,16 @@ namespace SelriVel.Migration.Tools
 {
     public partial class TaskControl : UserControl
     {
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public TaskControl()
         {
             InitializeComponent();
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void TaskControl_Load(object sender, EventArgs e)
         {
 
         }
 
-        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void assignProp(object p_obj)
         {
             TaskTempProp tempProp = (TaskTempProp)p_obj;

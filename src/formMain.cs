@@ -21,7 +21,6 @@ namespace SelriVel.Migration.Tools
         
         Stopwatch m_objStopWatch;
         string m_strScanTime;  
-        Processing m_objProcess;
         public static bool IsFirstNode = false;
         public static bool bLoadDisplayCntrlOnce = true;
         #endregion
@@ -395,7 +394,6 @@ namespace SelriVel.Migration.Tools
         {
             m_strFileName = String.Empty;
             m_strScanTime = String.Empty;
-            m_objProcess = new Processing();
             try
             {
                 //Following Lines Initialize the Splash screen
@@ -488,7 +486,6 @@ namespace SelriVel.Migration.Tools
         /// </summary>
         private void formMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            OLMManager.AddOLMToDatabase clearSqLite = new OLMManager.AddOLMToDatabase();
             try
             {
                 if (DialogResult.No == Util.ShowAlert(Message.StrCompanyName, Message.StrAppName, "Are you sure, you want to close the application?", Choice.YESNO, IconType.INFORMATION))
@@ -1076,7 +1073,6 @@ namespace SelriVel.Migration.Tools
                     Message.ObjProcessing.Dispose();
                     Message.bFileScanning = false;
                     m_objStopWatch.Stop();
-                    m_strScanTime = null;
                     m_strScanTime = m_objStopWatch.Elapsed.TotalMinutes.ToString();
                     m_strScanTime = m_strScanTime.Substring(0, m_strScanTime.IndexOf('.') + 2);
                     Util.ShowAlert(Message.StrCompanyName, Message.StrAppName, "File scanning is completed.", Choice.OK, IconType.INFORMATION);

@@ -56,7 +56,6 @@ namespace OLMManager
             {
                 string strPath = string.Empty;
 
-                m_strConnString = string.Empty;
                 m_objQueue = Queue.Synchronized(new Queue());
 
                 log4net.Config.XmlConfigurator.Configure();
@@ -118,10 +117,6 @@ namespace OLMManager
             {
                 m_objLog4Net.Debug("-------------------------- In callReadZipFile (OLMManager.dll)------------------------");
 
-               
-                DataAccessLayer f_objdb = new DataAccessLayer(m_strConnString,m_objStoreType);
-
-              
                 //checking whether the same file is being read by the user or not.
                 if (fetchFileId(p_strScrFilePath,"yes") < 0)
                 {
@@ -524,7 +519,6 @@ namespace OLMManager
 
                 if(f_objSet != null)
                 {
-                    f_objTable = new DataTable();
                     f_objTable = f_objSet.Tables[0];
                     if(f_objTable != null)
                         if(f_objTable.Rows.Count > 0)
@@ -569,16 +563,13 @@ namespace OLMManager
                 fltPath[1].Operator = PrinoVex.Archiving.Engine.Operator.EQUALTO;
                 fltPath[1].Value = p_intFileId;
 
-                Filter[] filter 	= {fltPath[0], fltPath[1]};
-
                 ListDictionary dict = f_objdb.getDataTypes(TableName.StrTBLFolder);
-                strFilter = f_objdb.prepareFilter(filter, dict);
+                strFilter = f_objdb.prepareFilter(fltPath, dict);
 
                 f_objSet = f_objdb.ReadRecord(TableName.StrTBLFolder, strField, strFilter);
 
                 if (f_objSet != null)
                 {
-                    f_objTable = new DataTable();
                     f_objTable = f_objSet.Tables[0];
                     if (f_objTable != null)
                         if (f_objTable.Rows.Count > 0)
@@ -631,7 +622,6 @@ namespace OLMManager
 
                 if (f_objSet != null)
                 {
-                    f_objTable = new DataTable();
                     f_objTable = f_objSet.Tables[0];
                     if (f_objTable != null)
                         if (f_objTable.Rows.Count > 0)
@@ -680,7 +670,6 @@ namespace OLMManager
 
                 if (f_objSet != null)
                 {
-                    f_objTable = new DataTable();
                     f_objTable = f_objSet.Tables[0];
                     if (f_objTable != null)
                         if (f_objTable.Rows.Count > 0)
@@ -1185,11 +1174,8 @@ namespace OLMManager
         {
             bool            bConditvalue    = false;
             string          strTableName    = TableName.StrTBLFolder;
-            DataAccessLayer objdb           = null;
             try
             {
-                objdb = new DataAccessLayer(m_strConnString, m_objStoreType);
-               
                 string[] strFolderField    ={FolderFields.StrFolderName,FolderFields.StrPath,FolderFields.StrFileId};
                 string[] strFolderValues   ={p_strFolderName,p_strFolderPath,p_intFileId.ToString()};
                 

@@ -345,12 +345,12 @@ namespace ZipFileReader
                     int intIndex = 0;
                     if ((strBuilder.ToString().Contains(f_strMarkers[0]) == true) || (strBuilder.ToString().Contains(f_strMarkers[1]) == true))
                     {
-                        if ((strBuilder.ToString().Contains(f_strMarkers[0]) == true) == true)
+                        if (strBuilder.ToString().Contains(f_strMarkers[0]))
                         {
                             intIndex = strBuilder.ToString().IndexOf(f_strMarkers[0]);
                             marker = true;
                         }
-                        if ((strBuilder.ToString().Contains(f_strMarkers[1]) == true) == true)
+                        if (strBuilder.ToString().Contains(f_strMarkers[1]))
                         {
                             if (marker)
                             {
@@ -401,11 +401,11 @@ namespace ZipFileReader
                 UInt32 Signature = objBufferedReader.ReadUInt32();
                 if (bFirstTime)
                 {
-                    if (Signature == 0x08074b50)
+                    if (Signature == ZIP_CONSTANT.ZIP_SPLIT_HEADER)
                     {
                         bFirstTime = false;
                         Int32 signature = objBufferedReader.ReadInt32();
-                        if (signature == 0x04034b50)
+                        if (signature == ZIP_CONSTANT.ZIP_LOCAL_HEADER)
                         {
                             objZipFileEntry = new ZipFileEntry();
                             this.initZipLocalHeader(objZipFileEntry, objBufferedReader);
@@ -413,8 +413,7 @@ namespace ZipFileReader
                             objZipFileEntry.CompressRatio = ((1 - ((float)objZipFileEntry.Header.CompressedSize / (float)objZipFileEntry.Header.UncompressedSize)) * 100);
                             if (objZipFileEntry.Header.ExtraFieldLength > 0)
                             {
-                                Int32 ExtraFieldLength = objZipFileEntry.Header.ExtraFieldLength;
-                                objBufferedReader.ReadBytes((int)objZipFileEntry.Header.ExtraFieldLength);
+                                objBufferedReader.ReadBytes(objZipFileEntry.Header.ExtraFieldLength);
                             }
                             objZipFileEntry.Header.StartOffset = p_objzipFile.Position;
                             bool marker = false;
@@ -484,7 +483,7 @@ namespace ZipFileReader
                         }
                     }
                 }
-                if (Signature == 0x04034b50)
+                if (Signature == ZIP_CONSTANT.ZIP_LOCAL_HEADER)
                 {
                     bFirstTime = false;
                     objZipFileEntry = new ZipFileEntry();
@@ -493,8 +492,7 @@ namespace ZipFileReader
                     objZipFileEntry.CompressRatio = ((1 - ((float)objZipFileEntry.Header.CompressedSize / (float)objZipFileEntry.Header.UncompressedSize)) * 100);
                     if (objZipFileEntry.Header.ExtraFieldLength > 0)
                     {
-                        Int32 ExtraFieldLength = objZipFileEntry.Header.ExtraFieldLength;
-                        objBufferedReader.ReadBytes((int)objZipFileEntry.Header.ExtraFieldLength);
+                        objBufferedReader.ReadBytes(objZipFileEntry.Header.ExtraFieldLength);
                     }
                     objZipFileEntry.Header.StartOffset = p_objzipFile.Position;
                     StringBuilder strBuilder = new StringBuilder();
@@ -581,8 +579,6 @@ namespace ZipFileReader
             int attachCount = 0;
             try
             {
-                Path.GetFileNameWithoutExtension(FileName);
-                
                 FileStream zipFile = new FileStream(FileName, FileMode.Open, FileAccess.Read);
                 while (m_breadQueue)
                 {
@@ -759,8 +755,7 @@ namespace ZipFileReader
             {
                 p_objZipFileStream.Seek(p_objFileEntry.Header.StartOffset, SeekOrigin.Begin);
                 objBufferedReader = new BinaryReader(p_objZipFileStream);
-                Byte[] bxml = new Byte[p_objFileEntry.Header.EndOffset - p_objFileEntry.Header.StartOffset];
-                bxml = objBufferedReader.ReadBytes((int)(p_objFileEntry.Header.EndOffset - p_objFileEntry.Header.StartOffset));
+                Byte[] bxml = objBufferedReader.ReadBytes((int)(p_objFileEntry.Header.EndOffset - p_objFileEntry.Header.StartOffset));
                 strMailXMLData = System.Text.Encoding.UTF8.GetString(bxml);
 
                 bxml = null;
@@ -790,8 +785,7 @@ namespace ZipFileReader
                 folderPath = Path.GetDirectoryName(ReplaceSpecialChar(p_objFileEntry.FileName).Substring(p_objFileEntry.FileName.IndexOf("com.microsoft.__Messages") + 25, (p_objFileEntry.FileName.Length - (p_objFileEntry.FileName.IndexOf("com.microsoft.__Messages") + 25))));
                 objMailProp.StrFolderPath = folderPath;
                 string strSubject;
-                ChilkatEmail2 objChilkat = new ChilkatEmail2Class();
-                objChilkat = this.createMailItem(objMailXMLDoc, folderPath, p_objZipFileStream, out strSubject, objMailProp);
+                ChilkatEmail2 objChilkat = this.createMailItem(objMailXMLDoc, folderPath, p_objZipFileStream, out strSubject, objMailProp);
 
                 if (strSubject == null || strSubject == "")
                     m_intErrorCount++;
@@ -801,14 +795,10 @@ namespace ZipFileReader
 
                 this.getMimeFromChilkat(objChilkat, folderPath);
 
-                string foldername = folderPath;
-                string _fname = folderPath.Substring(folderPath.LastIndexOf("//") + 1);
-                string subject = strSubject; 
-                long mailcount = m_intEmailCount; 
-                int errorCount = m_intErrorCount;
+                string strFolderName = folderPath.Substring(folderPath.LastIndexOf("//") + 1);
 
                 if (StatusUpdate != null)
-                    StatusUpdate(foldername, _fname, subject, mailcount, errorCount);
+                    StatusUpdate(folderPath, strFolderName, strSubject, m_intEmailCount, m_intErrorCount);
             }/* End of the try block */
             catch (System.Exception exc)
             {
@@ -824,8 +814,7 @@ namespace ZipFileReader
             {
                 p_objZipFileStream.Seek(m_objContactXML.Header.StartOffset, SeekOrigin.Begin);
                 BinaryReader objBufferedReader = new BinaryReader(p_objZipFileStream);
-                Byte[] b = new Byte[m_objContactXML.Header.EndOffset - m_objContactXML.Header.StartOffset];
-                b = objBufferedReader.ReadBytes((int)(m_objContactXML.Header.EndOffset - m_objContactXML.Header.StartOffset));
+                Byte[] b = objBufferedReader.ReadBytes((int)(m_objContactXML.Header.EndOffset - m_objContactXML.Header.StartOffset));
                 String strContactData = System.Text.Encoding.UTF8.GetString(b);
                 XmlDocument objContactXML = new XmlDocument();
                 try
@@ -1095,8 +1084,6 @@ namespace ZipFileReader
                 #endregion
 
                 m_itemCount++;
-
-                string strFullName = p_objContactProp.StrFirstName + p_objContactProp.StrLastName;
             }
             catch (System.Exception exc)
             {
@@ -1111,8 +1098,7 @@ namespace ZipFileReader
             {
                 zipFile.Seek(m_objCalendarXML.Header.StartOffset, SeekOrigin.Begin);
                 BinaryReader objBufferedReader = new BinaryReader(zipFile);
-                Byte[] b = new Byte[m_objCalendarXML.Header.EndOffset - m_objCalendarXML.Header.StartOffset];
-                b = objBufferedReader.ReadBytes((int)(m_objCalendarXML.Header.EndOffset - m_objCalendarXML.Header.StartOffset));
+                Byte[] b = objBufferedReader.ReadBytes((int)(m_objCalendarXML.Header.EndOffset - m_objCalendarXML.Header.StartOffset));
                 String strCalendarData = System.Text.Encoding.UTF8.GetString(b);
                 strCalendarData = strCalendarData.Replace("]>", "]/>");
                 b = null;
@@ -1152,7 +1138,6 @@ namespace ZipFileReader
                         }
                         XmlElement objCalendarElement = (XmlElement)objNode;
                         CalendarProperties objCalendarProp = new CalendarProperties();
-                        string strcalStartTime = this.readHeaderDateValues("OPFCalendarEventCopyStartTime", objCalendarElement);
                         this.addCalendartoPSTExec(objCalendarElement, ref objCalendarProp);
                         if (CalendarComplition != null)
                             CalendarComplition(objCalendarProp);     
@@ -1369,7 +1354,7 @@ namespace ZipFileReader
         {
             try
             {
-                p_objCalProp.StrStartDate = this.readHeaderDateValues("OPFRecurrenceCopyStartDate", (XmlElement)p_objXMLElement);
+                p_objCalProp.StrStartDate = this.readHeaderDateValues("OPFRecurrenceCopyStartDate", p_objXMLElement);
                 string strNoEndDate = this.RetrieveProperties("OPFRecurrenceIsNoEnd", p_objXMLElement);
                 String strOccurences;
                 if (strNoEndDate == "1")
@@ -1394,10 +1379,8 @@ namespace ZipFileReader
                 }
 
                 int intDuration = 0;
-                DateTime dtStartDate = System.DateTime.Now;
-                dtStartDate = Convert.ToDateTime(this.readHeaderDateValues("OPFCalendarEventCopyStartTime", p_objXMLElement));
-                DateTime dtEndDate = System.DateTime.Now;
-                dtEndDate = Convert.ToDateTime(this.readHeaderDateValues("OPFCalendarEventCopyEndTime", p_objXMLElement));
+                DateTime dtStartDate = Convert.ToDateTime(this.readHeaderDateValues("OPFCalendarEventCopyStartTime", p_objXMLElement));
+                DateTime dtEndDate = Convert.ToDateTime(this.readHeaderDateValues("OPFCalendarEventCopyEndTime", p_objXMLElement));
 
                 this.calculateTimeDuration(dtStartDate, dtEndDate, out intDuration);
 
@@ -1648,8 +1631,7 @@ namespace ZipFileReader
             {
                 zipFile.Seek(m_objTaskXML.Header.StartOffset, SeekOrigin.Begin);
                 BinaryReader objBufferedReader = new BinaryReader(zipFile);
-                Byte[] b = new Byte[m_objTaskXML.Header.EndOffset - m_objTaskXML.Header.StartOffset];
-                b = objBufferedReader.ReadBytes((int)(m_objTaskXML.Header.EndOffset - m_objTaskXML.Header.StartOffset));
+                Byte[] b = objBufferedReader.ReadBytes((int)(m_objTaskXML.Header.EndOffset - m_objTaskXML.Header.StartOffset));
                 String strTaskData = System.Text.Encoding.UTF8.GetString(b);
                 b = null;
                 XmlDocument objTaskXML = new XmlDocument();
@@ -2371,9 +2353,9 @@ namespace ZipFileReader
                                 p_objZipFileStream.Seek(lngPosition, SeekOrigin.Begin);
                                 while (lngAttachFileSize > 0)
                                 {
-                                    byte[] lngImageBuffer = new byte[lngImageBufferSize];                                 
-                                    p_objZipFileStream.Read(lngImageBuffer, 0, (int)lngImageBufferSize);
-                                    f_objOut.Write(lngImageBuffer, 0, (int)lngImageBufferSize);
+                                    byte[] bytImageBuffer = new byte[lngImageBufferSize];                                 
+                                    p_objZipFileStream.Read(bytImageBuffer, 0, (int)lngImageBufferSize);
+                                    f_objOut.Write(bytImageBuffer, 0, (int)lngImageBufferSize);
                                     lngTemStreamPtr = lngTemStreamPtr + lngImageBufferSize;
                                     lngAttachFileSize = lngAttachFileSize - lngImageBufferSize;
 
@@ -2429,12 +2411,10 @@ namespace ZipFileReader
         {
             try
             {
-                //Creating a byte value of length fileLength
-                byte[] strFileName = new byte[p_intFileLength];
-                //Reading the file from the zip
-                strFileName = p_objzipFileBinReader.ReadBytes(p_intFileLength);
+                //Reading the file name from the zip
+                byte[] bytFileName = p_objzipFileBinReader.ReadBytes(p_intFileLength);
                 //Intializing the FileName from the data recieved from the zip file
-                p_objZipEntry.FileName = System.Text.Encoding.UTF8.GetString(strFileName);
+                p_objZipEntry.FileName = System.Text.Encoding.UTF8.GetString(bytFileName);
             }/* End of the try block */
             catch (System.Exception exc)
             {
@@ -2449,7 +2429,7 @@ namespace ZipFileReader
             {
                 ZipLocalHeader zipLocalHeader = new ZipLocalHeader();
 
-                zipLocalHeader.Signature = 0x04034B50;
+                zipLocalHeader.Signature = ZIP_CONSTANT.ZIP_LOCAL_HEADER;
                 zipLocalHeader.Version = p_objZipFileBinReader.ReadInt16();
                 zipLocalHeader.GenPurposeFlag = p_objZipFileBinReader.ReadInt16();
                 zipLocalHeader.CompressionMethod = p_objZipFileBinReader.ReadInt16();

@@ -25,11 +25,6 @@ namespace System.Windows.Forms.Calendar
         internal Color BackColor = Color.LightSteelBlue;
         public object _objVal;
 
-        public CalendarItem(Calendar calendar)
-            : this(calendar, DateTime.Today, DateTime.Today, string.Empty)
-        {
-        }
-
         public CalendarItem(Calendar calendar, DateTime start, DateTime end, string text)
         {
             StartDate = start;

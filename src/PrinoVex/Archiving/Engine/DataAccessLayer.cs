@@ -34,8 +34,6 @@ namespace PrinoVex.Archiving.Engine
 
         public DataAccessLayer(string ConnectString, StoreType Database)
         {
-            m_ConnectionString = null;
-
             m_ConnectionString = ConnectString;
             m_DatabaseType = Database;
 
@@ -602,17 +600,12 @@ namespace PrinoVex.Archiving.Engine
                 else
                 { selectQuery = "SELECT * FROM " + tableName + " Limit 1"; }
 
-                string[] data = new String[0];
-
                 conn = getConnection();
                 cmd = getCommand(selectQuery, conn);
                 adapt = getDataAdapter(cmd);
 
                 DataSet ds = new DataSet();
                 adapt.Fill(ds);
-
-                DataColumn[] Pk = ds.Tables[0].PrimaryKey;
-
 
                 DataTable FSchemaTable = ds.Tables[0];
 
@@ -927,7 +920,7 @@ namespace PrinoVex.Archiving.Engine
                 m_objLogFile.Error(" DataAccessLayer    ->  RecordExist    ->  " + ex.StackTrace + Environment.NewLine + ex.Message);
 
             }
-            return false; ;
+            return false;
         }
 
         public bool RecordExist(string Query)
@@ -952,7 +945,7 @@ namespace PrinoVex.Archiving.Engine
                 m_objLogFile.Error(" DataAccessLayer    ->  RecordExist    ->  Q ->" + ex.StackTrace + Environment.NewLine + ex.Message);
 
             }
-            return false; ;
+            return false;
         }
 
 
@@ -1230,11 +1223,11 @@ namespace PrinoVex.Archiving.Engine
                 conn.Open();
 
                 query = "DROP INDEX EmailIndex; ";
-                cmd = getCommand(query.ToString(), conn);
+                cmd = getCommand(query, conn);
                 cmd.ExecuteNonQuery();
 
                 query = "CREATE INDEX [EmailIndex] ON [Email] ([EmailID],[ReceivedTime])";
-                cmd1 = getCommand(query.ToString(), conn);
+                cmd1 = getCommand(query, conn);
                 cmd1.ExecuteNonQuery();
 
             }
