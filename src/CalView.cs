@@ -60,7 +60,7 @@ namespace SelriVel.Migration.Tools
 
         static CalView()
         {
-            m_objLogFile = log4net.LogManager.GetLogger("OLM Main Form");
+            m_objLogFile = log4net.LogManager.GetLogger("CalView");
         }
 
 		/// <summary>
@@ -625,7 +625,7 @@ namespace SelriVel.Migration.Tools
 			}
 			catch (Exception ex)
 			{
-				m_objLogFile.Error("formMain -> frmMain()[Constructor] :: " + ex.Message);
+				m_objLogFile.Error("CalView -> assignValues() :: " + ex.Message);
 				m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
 			}								
 		}				

@@ -420,7 +420,7 @@ namespace SelriVel.Migration.Tools
             }
             catch (Exception exp)
             {
-                m_objLogFile.Error("CalendarEventControl Class -> MoveCalendarDaysAhead() ::" + exp.Message);
+                m_objLogFile.Error("CalendarEventControl Class -> calendarEvent_onCalDoubleClick() ::" + exp.Message);
                 m_objLogFile.Error("Stack Strace :: " + exp.StackTrace);
             }
         }
@@ -459,12 +459,12 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                DataGridViewRow p_objSelectedRow = m_objPagingCntrl.DataGrid.SelectedRows[0];
+                DataGridViewRow l_objSelectedRow = m_objPagingCntrl.DataGrid.SelectedRows[0];
                 if (_ondatagridClick != null)
                 {
-                    _ondatagridClick(p_objSelectedRow);
+                    _ondatagridClick(l_objSelectedRow);
                 }
-                LoadEntryToCalendar(p_objSelectedRow);
+                LoadEntryToCalendar(l_objSelectedRow);
             }
             catch (Exception exp)
             {

@@ -85,7 +85,7 @@ namespace SelriVel.Migration.Tools
             tblContactBase.RowCount = 0;
             
             tblContactBase.RowStyles.Clear();
-            Message.StrIsSearch = false;
+            Message.bIsSearch = false;
             m_intContactEnd = p_intContactSize;
             m_objDatatable = p_objDataTable;
             m_intContactPageSize = p_intContactSize;
@@ -393,7 +393,7 @@ namespace SelriVel.Migration.Tools
             catch (Exception ex)
             {
                 //Log the Exception
-                m_objLogFile.Error("ContactBaseControl Class -> addControlsToTable() ::" + ex.Message);
+                m_objLogFile.Error("ContactBaseControl Class -> addControlToTable() ::" + ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
             }
         }
@@ -418,8 +418,8 @@ namespace SelriVel.Migration.Tools
 
                 ContactControl objContactControl = null;
                 DataRow objRow = null;
-                string strValue = string.Empty;
-                string strValue1 = string.Empty;
+                string strHomeAddr = string.Empty;
+                string strBusinessAddr = string.Empty;
 
                 for (int i = p_intStartValue; i < p_intEndValue; i++)
                 {
@@ -460,31 +460,31 @@ namespace SelriVel.Migration.Tools
                     m_objContactProp.StrEmail = m_objContactProp.StrEmail.Replace(" ", "  \n");
 
                     
-                    strValue = string.Empty;
-                    strValue = strValue + objRow["HAddr"].ToString() + " ";
+                    strHomeAddr = string.Empty;
+                    strHomeAddr = strHomeAddr + objRow["HAddr"].ToString() + " ";
 
-                    strValue = strValue + objRow["HCity"].ToString() + " ";
+                    strHomeAddr = strHomeAddr + objRow["HCity"].ToString() + " ";
 
-                    strValue = strValue + objRow["HState"].ToString() + " ";
+                    strHomeAddr = strHomeAddr + objRow["HState"].ToString() + " ";
 
-                    strValue = strValue + objRow["HCountry"].ToString() + " ";
-                    strValue += objRow["HZipCode"].ToString();
-                    m_objContactProp.StrHAddr1 = strValue;
+                    strHomeAddr = strHomeAddr + objRow["HCountry"].ToString() + " ";
+                    strHomeAddr += objRow["HZipCode"].ToString();
+                    m_objContactProp.StrHAddr1 = strHomeAddr;
 
-                    strValue1 = string.Empty;
-                    strValue1 = strValue1 + objRow["BCompany"].ToString() + " ";
+                    strBusinessAddr = string.Empty;
+                    strBusinessAddr = strBusinessAddr + objRow["BCompany"].ToString() + " ";
 
-                    strValue1 = strValue1 + objRow["Baddr"].ToString() + " ";
+                    strBusinessAddr = strBusinessAddr + objRow["Baddr"].ToString() + " ";
 
-                    strValue1 = strValue1 + objRow["BCity"].ToString() + " ";
+                    strBusinessAddr = strBusinessAddr + objRow["BCity"].ToString() + " ";
 
-                    strValue1 = strValue1 + objRow["BState"].ToString() + " ";
+                    strBusinessAddr = strBusinessAddr + objRow["BState"].ToString() + " ";
 
-                    strValue1 = strValue1 + objRow["BCountry"].ToString() + " ";
-                    strValue1 = strValue1 + objRow["BZipCode"].ToString() + " ";
-                    strValue1 = strValue1 + objRow["BFax"].ToString() + " ";
-                    strValue1 += objRow["Bhome"].ToString();
-                    m_objContactProp.StrBAddr1 = strValue1;
+                    strBusinessAddr = strBusinessAddr + objRow["BCountry"].ToString() + " ";
+                    strBusinessAddr = strBusinessAddr + objRow["BZipCode"].ToString() + " ";
+                    strBusinessAddr = strBusinessAddr + objRow["BFax"].ToString() + " ";
+                    strBusinessAddr += objRow["Bhome"].ToString();
+                    m_objContactProp.StrBAddr1 = strBusinessAddr;
 
                     objContactControl = new ContactControl();
                     objContactControl.assignValues(m_objContactProp);
@@ -532,7 +532,7 @@ namespace SelriVel.Migration.Tools
                     lnkLblPrevious.Enabled = true;
                }
                 tblContactBase.Controls.Clear();
-                if (Message.StrIsSearch)
+                if (Message.bIsSearch)
                 {
                     readValues(m_objSearchDataTable, m_intContactStrat, m_intContactEnd);
                 }
@@ -572,7 +572,7 @@ namespace SelriVel.Migration.Tools
                     lnklblLast.Enabled = true;
                  }
                 tblContactBase.Controls.Clear();
-                if (Message.StrIsSearch)
+                if (Message.bIsSearch)
                 {
                     readValues(m_objSearchDataTable, m_intContactStrat, m_intContactEnd);
                 }
@@ -601,7 +601,7 @@ namespace SelriVel.Migration.Tools
                 m_intContactStrat = 0;
                 m_intContactEnd = m_intContactPageSize;
                 tblContactBase.Controls.Clear();
-                if (Message.StrIsSearch)
+                if (Message.bIsSearch)
                 {
                     readValues(m_objSearchDataTable, m_intContactStrat, m_intContactEnd);
                 }
@@ -625,7 +625,7 @@ namespace SelriVel.Migration.Tools
                 lnkLblNext.Enabled = false;
                 lnkLblPrevious.Enabled = true;
                 lnkLblFirst.Enabled = true;
-                if (Message.StrIsSearch)
+                if (Message.bIsSearch)
                 {
                     m_intTotalContact = m_objSearchDataTable.Rows.Count;
                 }
@@ -645,7 +645,7 @@ namespace SelriVel.Migration.Tools
 
                 m_intContactEnd = m_intContactStrat + m_intContactPageSize;
                 tblContactBase.Controls.Clear();
-                if (Message.StrIsSearch)
+                if (Message.bIsSearch)
                 {
                     readValues(m_objSearchDataTable, m_intContactStrat, m_intContactEnd);
                 }
@@ -712,7 +712,7 @@ namespace SelriVel.Migration.Tools
                     
                   lblCount.Text = "Total Count: " + objSearchTable.Rows.Count;
                   m_intTotalContact = objSearchTable.Rows.Count;
-                  Message.StrIsSearch = true;
+                  Message.bIsSearch = true;
                   if (m_intContactStrat == 0)
                   {
                       lnkLblFirst.Enabled = false;

@@ -13,7 +13,7 @@ namespace SelriVel.Migration.Tools
     {
         #region Private Variables
 
-        public static ILog m_objLogFile = LogManager.GetLogger("ContactControl");
+        public static ILog m_objLogFile = LogManager.GetLogger("DetailContactView");
 
         #endregion Private Variables
 
@@ -69,7 +69,7 @@ namespace SelriVel.Migration.Tools
             }
             catch (Exception objException)
             {
-                m_objLogFile.Error("ContactControl Class -> assignValues() ::" + objException.Message);
+                m_objLogFile.Error("DetailContactView Class -> assignValues() ::" + objException.Message);
                 m_objLogFile.Error("Stack Strace :: " + objException.StackTrace);
             }
         }

@@ -195,20 +195,20 @@ namespace SelriVel.Migration.Tools
 
         public void loadCalenderInfoToGridView(DataSet p_objDataSet)
         {
-            DataTable l_objMailTable = null;           
+            DataTable l_objCalendarTable = null;           
             try
             {
                 if (p_objDataSet != null && p_objDataSet.Tables[0] != null)
                 {
-                    l_objMailTable = p_objDataSet.Tables[0];
-                    l_objMailTable.Columns["EventStartTime"].ColumnName = "Start Time";
-                    l_objMailTable.Columns["EventEndTime"].ColumnName = "End Time";
-                    LoadCalendarEntries(l_objMailTable);
-                    CalendarEventControl l_objCalControl = new CalendarEventControl(Message.ObjLst, l_objMailTable);
+                    l_objCalendarTable = p_objDataSet.Tables[0];
+                    l_objCalendarTable.Columns["EventStartTime"].ColumnName = "Start Time";
+                    l_objCalendarTable.Columns["EventEndTime"].ColumnName = "End Time";
+                    LoadCalendarEntries(l_objCalendarTable);
+                    CalendarEventControl l_objCalControl = new CalendarEventControl(Message.ObjLst, l_objCalendarTable);
                     l_objCalControl.Dock = DockStyle.Fill;        
                     pnlBack.Controls.Clear();
                     pnlBack.Controls.Add(l_objCalControl);                    
-                    lblCount.Text = "Calendar Count: " + l_objMailTable.Rows.Count;
+                    lblCount.Text = "Calendar Count: " + l_objCalendarTable.Rows.Count;
                     if (Message.bLoadTaskView || Message.bLoadContactView)
                     {
                         tblCalView.Controls.Clear();
@@ -232,7 +232,7 @@ namespace SelriVel.Migration.Tools
             }
         }
 
-        private void LoadCalendarEntries(DataTable f_objMailTable)
+        private void LoadCalendarEntries(DataTable f_objCalendarTable)
         {
             ItemInfo f_objItemInfo = null;
             SubInfo f_objSubItemInfo = null;
@@ -240,21 +240,21 @@ namespace SelriVel.Migration.Tools
             try
             {
                 Message.ObjLst.Clear();
-                for (int i = 0; i < f_objMailTable.Rows.Count; i++)
+                for (int i = 0; i < f_objCalendarTable.Rows.Count; i++)
                 {
                     f_objItemInfo = new ItemInfo();
                     f_objSubItemInfo = new SubInfo();
-                    f_objItemInfo.StartTime = Convert.ToDateTime(f_objMailTable.Rows[i]["Start Time"].ToString());
-                    f_objSubItemInfo.StrStart = f_objMailTable.Rows[i]["Start Time"].ToString();
-                    f_objItemInfo.EndTime = Convert.ToDateTime(f_objMailTable.Rows[i]["End Time"].ToString());
-                    f_objSubItemInfo.StrEnd = f_objMailTable.Rows[i]["End Time"].ToString(); ;
-                    f_objItemInfo.Text = f_objMailTable.Rows[i]["Summary"].ToString();
-                    f_objSubItemInfo.StrSummary = f_objMailTable.Rows[i]["Summary"].ToString(); ;
-                    f_objSubItemInfo.StrLocation = f_objMailTable.Rows[i]["Location"].ToString(); ;
-                    f_objSubItemInfo.StrAttendee = f_objMailTable.Rows[i]["Attendee"].ToString();
-                    f_objSubItemInfo.StrTimeZone = f_objMailTable.Rows[i]["Timezone"].ToString();
-                    f_objSubItemInfo.StrNote = f_objMailTable.Rows[i]["Body"].ToString();
-                    f_objSubItemInfo.StrRecurrence = readRecurrence(f_objMailTable.Rows[i]);
+                    f_objItemInfo.StartTime = Convert.ToDateTime(f_objCalendarTable.Rows[i]["Start Time"].ToString());
+                    f_objSubItemInfo.StrStart = f_objCalendarTable.Rows[i]["Start Time"].ToString();
+                    f_objItemInfo.EndTime = Convert.ToDateTime(f_objCalendarTable.Rows[i]["End Time"].ToString());
+                    f_objSubItemInfo.StrEnd = f_objCalendarTable.Rows[i]["End Time"].ToString(); ;
+                    f_objItemInfo.Text = f_objCalendarTable.Rows[i]["Summary"].ToString();
+                    f_objSubItemInfo.StrSummary = f_objCalendarTable.Rows[i]["Summary"].ToString(); ;
+                    f_objSubItemInfo.StrLocation = f_objCalendarTable.Rows[i]["Location"].ToString(); ;
+                    f_objSubItemInfo.StrAttendee = f_objCalendarTable.Rows[i]["Attendee"].ToString();
+                    f_objSubItemInfo.StrTimeZone = f_objCalendarTable.Rows[i]["Timezone"].ToString();
+                    f_objSubItemInfo.StrNote = f_objCalendarTable.Rows[i]["Body"].ToString();
+                    f_objSubItemInfo.StrRecurrence = readRecurrence(f_objCalendarTable.Rows[i]);
                     if(f_objSubItemInfo.StrRecurrence!="")
                     {
                         f_objItemInfo.A = 255;
@@ -289,16 +289,16 @@ namespace SelriVel.Migration.Tools
          
         public void loadTaskInfoToGridView(DataSet p_objDataSet)
         {
-            DataTable l_objMailTable = null;
+            DataTable l_objTaskTable = null;
             try
             {
                 if (p_objDataSet != null && p_objDataSet.Tables[0] != null)
                 {
-                    l_objMailTable = p_objDataSet.Tables[0];
-                    l_objMailTable.Columns["StartDate"].ColumnName = "Start Date";
-                    l_objMailTable.Columns["DueDate"].ColumnName = "Due Date";                                    
-                    loadPagingControl(l_objMailTable);
-                    lblCount.Text = "Task Count: " + l_objMailTable.Rows.Count;
+                    l_objTaskTable = p_objDataSet.Tables[0];
+                    l_objTaskTable.Columns["StartDate"].ColumnName = "Start Date";
+                    l_objTaskTable.Columns["DueDate"].ColumnName = "Due Date";                                    
+                    loadPagingControl(l_objTaskTable);
+                    lblCount.Text = "Task Count: " + l_objTaskTable.Rows.Count;
                     pnlBack.Controls.Clear();
                     pnlBack.Controls.Add(splitContainerBody);
                     splitContainerBody.Visible = true;
@@ -352,7 +352,7 @@ namespace SelriVel.Migration.Tools
             }
             catch (Exception f_ex)
             {
-                m_objLogFile.Error("DisplayMailControl Class -> loadCalenderInfoToGridView() ::" + f_ex.Message);
+                m_objLogFile.Error("DisplayMailControl Class -> loadContactInfoToGridView() ::" + f_ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + f_ex.StackTrace);
             }
         }
@@ -554,7 +554,7 @@ namespace SelriVel.Migration.Tools
             }
             catch (Exception f_ex)
             {
-                m_objLogFile.Error("DisplayMailControl Class -> dgvMailInfo_CellClick() ::" + f_ex.Message);
+                m_objLogFile.Error("DisplayMailControl Class -> displayMailToBrowser() ::" + f_ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + f_ex.StackTrace);
             }
         }
@@ -641,7 +641,7 @@ namespace SelriVel.Migration.Tools
             }
             catch (Exception f_ex)
             {
-                m_objLogFile.Error("DisplayMailControl Class -> displayTaskToBrowser() ::" + f_ex.Message);
+                m_objLogFile.Error("DisplayMailControl Class -> displayContactToBrowser() ::" + f_ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + f_ex.StackTrace);
             }
         }
@@ -891,7 +891,7 @@ namespace SelriVel.Migration.Tools
             }
             catch (Exception f_ex)
             {
-                m_objLogFile.Error("DisplayMailControl Class -> readMailFromFile() ::" + f_ex.Message);
+                m_objLogFile.Error("DisplayMailControl Class -> readMailDataFromFile() ::" + f_ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + f_ex.StackTrace);
             }
             return l_strBody;
@@ -1012,7 +1012,7 @@ namespace SelriVel.Migration.Tools
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("DisplayMailControl Class -> f_objAddToDB_createTreeView() ::" + ex.Message);
+                m_objLogFile.Error("DisplayMailControl Class -> createTreeView() ::" + ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
             }
         }

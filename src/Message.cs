@@ -60,7 +60,7 @@ namespace SelriVel.Migration.Tools
         /// <summary>
         /// Bool Value For Search
         /// </summary>
-        public static bool StrIsSearch = false;
+        public static bool bIsSearch = false;
         /// <summary>
         /// Boolean Value For File Scanning
         /// </summary>

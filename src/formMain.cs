@@ -420,7 +420,7 @@ namespace SelriVel.Migration.Tools
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("formMain -> frmMain()[Constructor] :: " + ex.Message);
+                m_objLogFile.Error("formMain -> formMain()[Constructor] :: " + ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
             }
         }
@@ -445,7 +445,7 @@ namespace SelriVel.Migration.Tools
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("formMain Class -> frmMain_Load() " + ex.Message);
+                m_objLogFile.Error("formMain Class -> formMain_Load() " + ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
             }
         }
@@ -498,7 +498,7 @@ namespace SelriVel.Migration.Tools
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error("formMain Class -> frmMain_FormClosing() ::" + ex.Message);
+                m_objLogFile.Error("formMain Class -> formMain_FormClosing() ::" + ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
             }
         }
@@ -809,13 +809,13 @@ namespace SelriVel.Migration.Tools
             try
             {
                 pnlMain.Controls.Clear();
-                ScannedFileCtrl objDisplayMailController = new ScannedFileCtrl();
-                objDisplayMailController.Dock = DockStyle.Fill;
-                pnlMain.Controls.Add(objDisplayMailController);
+                ScannedFileCtrl objScannedFileCtrl = new ScannedFileCtrl();
+                objScannedFileCtrl.Dock = DockStyle.Fill;
+                pnlMain.Controls.Add(objScannedFileCtrl);
             }
             catch (Exception ex)
             {
-                formMain.m_objLogFile.Error("formMain Class -> loadDisplayMailControl() ::" + ex.Message);
+                formMain.m_objLogFile.Error("formMain Class -> loadScannedFileControl() ::" + ex.Message);
                 formMain.m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
             }
         }
@@ -1031,8 +1031,8 @@ namespace SelriVel.Migration.Tools
 
                 if (this.InvokeRequired)
                 {
-                    OnCreateTreeView objContactComp = new OnCreateTreeView(f_objAddToDB_createTreeView);
-                    this.Invoke(objContactComp, new object[] { p_obj });
+                    OnCreateTreeView objCreateTreeView = new OnCreateTreeView(f_objAddToDB_createTreeView);
+                    this.Invoke(objCreateTreeView, new object[] { p_obj });
                 }
                 else
                 {

@@ -338,26 +338,26 @@ namespace OLMManager
             bool bRetVal = false;
             try
             {
-                TaskProperties f_objCalProperties = (TaskProperties)p_obj;
-                f_objCalProperties.StrCompletedDate = convertTZToDateTime(f_objCalProperties.StrCompletedDate);
-                f_objCalProperties.StrStartDate     = convertTZToDateTime(f_objCalProperties.StrStartDate);
-                f_objCalProperties.StrDueDate       = convertTZToDateTime(f_objCalProperties.StrDueDate);
-                f_objCalProperties.StrRecStartDate  = convertTZToDateTime(f_objCalProperties.StrRecStartDate);
-                f_objCalProperties.StrReminder      = convertTZToDateTime(f_objCalProperties.StrReminder);
+                TaskProperties f_objTaskProperties = (TaskProperties)p_obj;
+                f_objTaskProperties.StrCompletedDate = convertTZToDateTime(f_objTaskProperties.StrCompletedDate);
+                f_objTaskProperties.StrStartDate     = convertTZToDateTime(f_objTaskProperties.StrStartDate);
+                f_objTaskProperties.StrDueDate       = convertTZToDateTime(f_objTaskProperties.StrDueDate);
+                f_objTaskProperties.StrRecStartDate  = convertTZToDateTime(f_objTaskProperties.StrRecStartDate);
+                f_objTaskProperties.StrReminder      = convertTZToDateTime(f_objTaskProperties.StrReminder);
 
-                if (!f_objCalProperties.StrRecEndDate.Equals("No End Date"))
-                    f_objCalProperties.StrRecEndDate = convertTZToDateTime(f_objCalProperties.StrRecEndDate);
+                if (!f_objTaskProperties.StrRecEndDate.Equals("No End Date"))
+                    f_objTaskProperties.StrRecEndDate = convertTZToDateTime(f_objTaskProperties.StrRecEndDate);
                
-                bRetVal = callInsertTaskInfo(f_objCalProperties.StrTaskName, f_objCalProperties.StrNotePlain, f_objCalProperties.StrStartDate,
-                                         f_objCalProperties.StrCompletedDate, f_objCalProperties.StrDueDate, f_objCalProperties.StrStatus,
-                                         f_objCalProperties.StrPriority, f_objCalProperties.StrReminder, f_objCalProperties.StrRecPattern,
-                                         f_objCalProperties.StrDays, f_objCalProperties.StrMonth, f_objCalProperties.StrDayOfMonth,f_objCalProperties.StrWeek,
-                                         f_objCalProperties.StrRecStartDate, f_objCalProperties.StrRecEndDate, p_intFolderId.ToString(), p_strFileId, 
-                                         f_objCalProperties.StrCategory);
+                bRetVal = callInsertTaskInfo(f_objTaskProperties.StrTaskName, f_objTaskProperties.StrNotePlain, f_objTaskProperties.StrStartDate,
+                                         f_objTaskProperties.StrCompletedDate, f_objTaskProperties.StrDueDate, f_objTaskProperties.StrStatus,
+                                         f_objTaskProperties.StrPriority, f_objTaskProperties.StrReminder, f_objTaskProperties.StrRecPattern,
+                                         f_objTaskProperties.StrDays, f_objTaskProperties.StrMonth, f_objTaskProperties.StrDayOfMonth,f_objTaskProperties.StrWeek,
+                                         f_objTaskProperties.StrRecStartDate, f_objTaskProperties.StrRecEndDate, p_intFolderId.ToString(), p_strFileId, 
+                                         f_objTaskProperties.StrCategory);
             }
             catch (Exception ex)
             {
-                m_objLog4Net.Error("AddOLMToDatabase -> callAddCalendarToDB() :: " + ex.Message);
+                m_objLog4Net.Error("AddOLMToDatabase -> callAddTaskToDB() :: " + ex.Message);
                 m_objLog4Net.Error("StackStrace :: " + ex.StackTrace); 
             }
             return bRetVal;
@@ -378,37 +378,37 @@ namespace OLMManager
             
             try
             {
-                ContactProperties f_objCalProperties = (ContactProperties)p_obj;
+                ContactProperties f_objContactProperties = (ContactProperties)p_obj;
 
-                f_objCalProperties.StrAnniversary = convertTZToDate(f_objCalProperties.StrAnniversary);
-                f_objCalProperties.StrBirthday    = convertTZToDate(f_objCalProperties.StrBirthday);
+                f_objContactProperties.StrAnniversary = convertTZToDate(f_objContactProperties.StrAnniversary);
+                f_objContactProperties.StrBirthday    = convertTZToDate(f_objContactProperties.StrBirthday);
 
-                strName = f_objCalProperties.StrFirstName.Trim() + " " + f_objCalProperties.StrMiddleName.Trim() + " " + f_objCalProperties.StrLastName.Trim();
-                strAddBook = f_objCalProperties.StrEmailAddress1.Trim() + " " + f_objCalProperties.StrEmailAddress2.Trim() + " " + f_objCalProperties.StrEmailAddress3.Trim();
+                strName = f_objContactProperties.StrFirstName.Trim() + " " + f_objContactProperties.StrMiddleName.Trim() + " " + f_objContactProperties.StrLastName.Trim();
+                strAddBook = f_objContactProperties.StrEmailAddress1.Trim() + " " + f_objContactProperties.StrEmailAddress2.Trim() + " " + f_objContactProperties.StrEmailAddress3.Trim();
 
                 strName    = strName.Replace("  ", " ");
                 strAddBook = strAddBook.Replace("  ", " ");
 
                
-                bRetVal = callInsertContactInfo(strName, f_objCalProperties.StrTitle, strAddBook,
-                                         f_objCalProperties.StrAnniversary, f_objCalProperties.StrBirthday, f_objCalProperties.StrNickName,
-                                         f_objCalProperties.StrPager, f_objCalProperties.StrNotesPlain, f_objCalProperties.StrSpousesName,
-                                         f_objCalProperties.StrBusinessTitle, f_objCalProperties.StrBusinessState, f_objCalProperties.StrBusinessCountry,
-                                         f_objCalProperties.StrBusinessCity, f_objCalProperties.StrBusinessCompany, f_objCalProperties.StrBusinessFax,
-                                         f_objCalProperties.StrBusinessHome, f_objCalProperties.StrBusinessPhone, f_objCalProperties.StrBusinessStreetAddr,
-                                         f_objCalProperties.StrBusinessZip, f_objCalProperties.StrCellPhone, f_objCalProperties.StrHomeCity,
-                                         f_objCalProperties.StrHomeState, f_objCalProperties.StrHomeCountry, f_objCalProperties.StrHomeStreetAddr,
-                                         f_objCalProperties.StrHomePhone, f_objCalProperties.StrHomeZip, p_strFileId,
-                                         p_intFolderId.ToString(),f_objCalProperties.StrHomePhone1,f_objCalProperties.StrHomePhone2,
-                                         f_objCalProperties.StrHomeFax,f_objCalProperties.StrBusinessPhone2,f_objCalProperties.StrBusinessDept,
-                                         f_objCalProperties.StrChildren,f_objCalProperties.StrIMEmailAddress,f_objCalProperties.StrNameSuffix,
-                                         f_objCalProperties.StrCategory,f_objCalProperties.StrAssistant,f_objCalProperties.StrHomeWebPage,
-                                         f_objCalProperties.StrCustomPhone,f_objCalProperties.StrFirstName  ,f_objCalProperties.StrMiddleName,
-                                         f_objCalProperties.StrLastName);
+                bRetVal = callInsertContactInfo(strName, f_objContactProperties.StrTitle, strAddBook,
+                                         f_objContactProperties.StrAnniversary, f_objContactProperties.StrBirthday, f_objContactProperties.StrNickName,
+                                         f_objContactProperties.StrPager, f_objContactProperties.StrNotesPlain, f_objContactProperties.StrSpousesName,
+                                         f_objContactProperties.StrBusinessTitle, f_objContactProperties.StrBusinessState, f_objContactProperties.StrBusinessCountry,
+                                         f_objContactProperties.StrBusinessCity, f_objContactProperties.StrBusinessCompany, f_objContactProperties.StrBusinessFax,
+                                         f_objContactProperties.StrBusinessHome, f_objContactProperties.StrBusinessPhone, f_objContactProperties.StrBusinessStreetAddr,
+                                         f_objContactProperties.StrBusinessZip, f_objContactProperties.StrCellPhone, f_objContactProperties.StrHomeCity,
+                                         f_objContactProperties.StrHomeState, f_objContactProperties.StrHomeCountry, f_objContactProperties.StrHomeStreetAddr,
+                                         f_objContactProperties.StrHomePhone, f_objContactProperties.StrHomeZip, p_strFileId,
+                                         p_intFolderId.ToString(),f_objContactProperties.StrHomePhone1,f_objContactProperties.StrHomePhone2,
+                                         f_objContactProperties.StrHomeFax,f_objContactProperties.StrBusinessPhone2,f_objContactProperties.StrBusinessDept,
+                                         f_objContactProperties.StrChildren,f_objContactProperties.StrIMEmailAddress,f_objContactProperties.StrNameSuffix,
+                                         f_objContactProperties.StrCategory,f_objContactProperties.StrAssistant,f_objContactProperties.StrHomeWebPage,
+                                         f_objContactProperties.StrCustomPhone,f_objContactProperties.StrFirstName  ,f_objContactProperties.StrMiddleName,
+                                         f_objContactProperties.StrLastName);
             }
             catch (Exception ex)
             {
-                m_objLog4Net.Error("AddOLMToDatabase -> callAddCalendarToDB() :: " + ex.Message);
+                m_objLog4Net.Error("AddOLMToDatabase -> callAddContactToDB() :: " + ex.Message);
                 m_objLog4Net.Error("StackStrace :: " + ex.StackTrace); 
             }
             return bRetVal;
@@ -747,7 +747,7 @@ namespace OLMManager
              }
             catch (Exception ex)
             {
-                m_objLog4Net.Error("AddOLMToDatabase -> GetAllCalendarFields() :: " + ex.Message);
+                m_objLog4Net.Error("AddOLMToDatabase -> getAllCalendar() :: " + ex.Message);
                 m_objLog4Net.Error("StackStrace :: " + ex.StackTrace); 
             }
             return set;
@@ -767,7 +767,7 @@ namespace OLMManager
             }
             catch (Exception ex)
             {
-                m_objLog4Net.Error("AddOLMToDatabase -> GetAllCalendarFields() :: " + ex.Message);
+                m_objLog4Net.Error("AddOLMToDatabase -> getAllTask() :: " + ex.Message);
                 m_objLog4Net.Error("StackStrace :: " + ex.StackTrace);
             }
             return set;
@@ -788,7 +788,7 @@ namespace OLMManager
             }
             catch (Exception ex)
             {
-                m_objLog4Net.Error("AddOLMToDatabase -> GetAllCalendarFields() :: " + ex.Message);
+                m_objLog4Net.Error("AddOLMToDatabase -> getAllContact() :: " + ex.Message);
                 m_objLog4Net.Error("StackStrace :: " + ex.StackTrace);
             }
             return set;
@@ -821,7 +821,7 @@ namespace OLMManager
             }
             catch (Exception ex)
             {
-                m_objLog4Net.Error("AddOLMToDatabase -> GetAllCalendarFields() :: " + ex.Message);
+                m_objLog4Net.Error("AddOLMToDatabase -> GetAllFieldsOfTable() :: " + ex.Message);
                 m_objLog4Net.Error("StackStrace :: " + ex.StackTrace);
             }
             return set;
@@ -869,7 +869,7 @@ namespace OLMManager
             }
             catch(Exception ex)
             {
-                m_objLog4Net.Error("AddOLMToDatabase -> getCalendarInfoFromDB() :: " + ex.Message);
+                m_objLog4Net.Error("AddOLMToDatabase -> getTaskInfoFromDB() :: " + ex.Message);
                 m_objLog4Net.Error("StackStrace :: " + ex.StackTrace); 
             }
             return set;
@@ -1094,7 +1094,7 @@ namespace OLMManager
             }
             catch (Exception ex)
             {
-                m_objLog4Net.Error("AddOLMToDatabase -> callInsertCalendarInfo() :: " + ex.Message);
+                m_objLog4Net.Error("AddOLMToDatabase -> callInsertTaskInfo() :: " + ex.Message);
                 m_objLog4Net.Error("StackStrace :: " + ex.StackTrace); 
             }
             return bConditvalue;
@@ -1156,7 +1156,7 @@ namespace OLMManager
             }
             catch (Exception ex)
             {
-                m_objLog4Net.Error("AddOLMToDatabase -> callInsertCalendarInfo() :: " + ex.Message);
+                m_objLog4Net.Error("AddOLMToDatabase -> callInsertContactInfo() :: " + ex.Message);
                 m_objLog4Net.Error("StackStrace :: " + ex.StackTrace); 
             }
             return bConditvalue;
@@ -1483,7 +1483,7 @@ namespace OLMManager
             }
             catch (Exception ex)
             {
-                m_objLog4Net.Error("AddOLMToDatabase -> ClearOLMDatabase() :: " + ex.Message);
+                m_objLog4Net.Error("AddOLMToDatabase -> getFileInfoFromStatus() :: " + ex.Message);
                 m_objLog4Net.Error("StackStrace :: " + ex.StackTrace); 
             }
 

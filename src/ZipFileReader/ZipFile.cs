@@ -660,7 +660,7 @@ namespace ZipFileReader
             }
             catch (System.Exception ex)
             {            
-                m_objLogFile.Error("ZipReader Class -> DeQueueFileEntry() :: " + ex.Message);
+                m_objLogFile.Error("ZipFile Class -> DeQueueFileEntry() :: " + ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + ex.StackTrace);
             }
         }
@@ -841,7 +841,7 @@ namespace ZipFileReader
                             }
                             catch (Exception exp)
                             {
-                                m_objLogFile.Error("ZipReader->StartConversionToPST():");
+                                m_objLogFile.Error("ZipFile->CreateContacts():");
                                 m_objLogFile.Error("Message: " + exp.Message);
                                 m_objLogFile.Error("StackTrace: " + exp.StackTrace + "============================================================");
                                 continue;
@@ -860,7 +860,7 @@ namespace ZipFileReader
                                 }
                                 catch (System.Exception exc)
                                 {
-                                    m_objLogFile.Error("ZipReader->StartConversionToPST() Exception in for loop while processing each node::");
+                                    m_objLogFile.Error("ZipFile->CreateContacts() Exception in for loop while processing each node::");
                                     m_objLogFile.Error("Message: " + exc.Message);
                                     m_objLogFile.Error("StackTrace: " + exc.StackTrace + "============================================================");
                                 }
@@ -889,14 +889,14 @@ namespace ZipFileReader
                     }
                     catch (System.Exception exc)
                     {
-                        m_objLogFile.Error("ZipReader  -> CreateContacts()  :: " + exc.Message);
+                        m_objLogFile.Error("ZipFile  -> CreateContacts()  :: " + exc.Message);
                         m_objLogFile.Error("Stack Strace :: " + exc.StackTrace);
                     }
                 }
             }/* End of the try block */
             catch (System.Exception exc)
             {
-                m_objLogFile.Error("ZipReader  -> CreateContacts() O :: " + exc.Message);
+                m_objLogFile.Error("ZipFile  -> CreateContacts() O :: " + exc.Message);
                 m_objLogFile.Error("Stack Strace :: " + exc.StackTrace);
             }/*End of catch block for all general exceptions*/
         }// end of CreateContacts
@@ -1106,7 +1106,7 @@ namespace ZipFileReader
             }
             catch (System.Exception exc)
             {
-                m_objLogFile.Error("Zipreader class -> CreateCalendars() : " + exc.Message);
+                m_objLogFile.Error("ZipFile class -> CreateCalendars() : " + exc.Message);
             }
         } // end of CreateCalendar
 
@@ -1122,7 +1122,7 @@ namespace ZipFileReader
                 }
                 catch (System.Exception excp)
                 {
-                    m_objLogFile.Error("ZipReader  -> readCalendarProperties()  :: " + excp.Message);
+                    m_objLogFile.Error("ZipFile  -> readCalendarProperties()  :: " + excp.Message);
                     m_objLogFile.Error("Stack Strace :: " + excp.StackTrace);
 
                 }
@@ -1602,7 +1602,7 @@ namespace ZipFileReader
                     }
                     catch (System.Exception exce)
                     {
-                        m_objLogFile.Error("ZipReader->SplittingXMLContent() Exception in modifying the XML:");
+                        m_objLogFile.Error("ZipFile->SplittingXMLContent() Exception in modifying the XML:");
                         m_objLogFile.Error("Message: " + exce.Message);
                         m_objLogFile.Error("StackTrace: " + exce.StackTrace + "============================================================");
                     }
@@ -1610,7 +1610,7 @@ namespace ZipFileReader
             }
             catch (System.Exception exc)
             {
-                m_objLogFile.Error("ZipReader->SplittingXMLContent() Exception in modifying the XML:");
+                m_objLogFile.Error("ZipFile->SplittingXMLContent() Exception in modifying the XML:");
                 m_objLogFile.Error("Message: " + exc.Message);
                 m_objLogFile.Error("StackTrace: " + exc.StackTrace + "============================================================");
             }
@@ -1648,7 +1648,7 @@ namespace ZipFileReader
                     }
                     catch (System.Exception e)
                     {
-                        m_objLogFile.Error("ZipReader  -> Task()  :: " + e.Message);
+                        m_objLogFile.Error("ZipFile  -> CreateTasks()  :: " + e.Message);
                         m_objLogFile.Error("Stack Strace :: " + e.StackTrace);
                     }
                 }
@@ -1666,14 +1666,14 @@ namespace ZipFileReader
                     }
                     catch (System.Exception exc)
                     {
-                        m_objLogFile.Error("ZipReader  -> Task()  :: " + exc.Message);
+                        m_objLogFile.Error("ZipFile  -> CreateTasks()  :: " + exc.Message);
                         m_objLogFile.Error("Stack Strace :: " + exc.StackTrace);
                     }
                 }
             }/* End of the try block */
             catch (System.Exception exc)
             {
-                m_objLogFile.Error("ZipReader  -> CreateTask() O :: " + exc.Message);
+                m_objLogFile.Error("ZipFile  -> CreateTasks() O :: " + exc.Message);
                 m_objLogFile.Error("Stack Strace :: " + exc.StackTrace);
             }/*End of catch block for all general exceptions*/
         }
@@ -1819,7 +1819,7 @@ namespace ZipFileReader
             catch (System.Exception exc)
             {
                 m_objLogFile.Error("Task -> Subject ::" + strTaskName);
-                m_objLogFile.Error("ZipReader  -> ProcessingSingleTaskNode() O :: " + exc.Message);
+                m_objLogFile.Error("ZipFile  -> ProcessingSingleTaskNode() O :: " + exc.Message);
                 m_objLogFile.Error("Stack Strace :: " + exc.StackTrace);
             }
 
@@ -2418,7 +2418,7 @@ namespace ZipFileReader
             }/* End of the try block */
             catch (System.Exception exc)
             {
-                m_objLogFile.Error("ZipReader Class -> initZipFileName() :: " + exc.Message);
+                m_objLogFile.Error("ZipFile Class -> initZipFileName() :: " + exc.Message);
                 m_objLogFile.Error("Stack Strace :: " + exc.StackTrace);
             }/*End of catch block for all general exceptions*/
         }
@@ -2445,7 +2445,7 @@ namespace ZipFileReader
             }/* End of the try block */
             catch (System.Exception exc)
             {
-                m_objLogFile.Error("ZipReader Class -> initZipLocalHeader() :: " + exc.Message);
+                m_objLogFile.Error("ZipFile Class -> initZipLocalHeader() :: " + exc.Message);
                 m_objLogFile.Error("Stack Strace :: " + exc.StackTrace);
             }/*End of catch block for all general exceptions*/
         }

@@ -1202,7 +1202,7 @@ namespace PrinoVex.Archiving.Engine
             }
             catch (Exception ex)
             {
-                m_objLogFile.Error(DateTime.Now.ToString() + " DataAccessLayer    ->  InitialiseDataBase    ->  " + ex.StackTrace + Environment.NewLine + ex.Message);
+                m_objLogFile.Error(DateTime.Now.ToString() + " DataAccessLayer    ->  Synchronous    ->  " + ex.StackTrace + Environment.NewLine + ex.Message);
             }
         }
 
