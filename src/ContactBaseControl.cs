@@ -713,11 +713,8 @@ namespace SelriVel.Migration.Tools
                   lblCount.Text = "Total Count: " + objSearchTable.Rows.Count;
                   m_intTotalContact = objSearchTable.Rows.Count;
                   Message.bIsSearch = true;
-                  if (m_intContactStrat == 0)
-                  {
-                      lnkLblFirst.Enabled = false;
-                      lnkLblPrevious.Enabled = false;
-                  }
+                  lnkLblFirst.Enabled = false;
+                  lnkLblPrevious.Enabled = false;
                   tblContactBase.Controls.Clear();
                   readValues(objSearchTable, m_intContactStrat, m_intContactEnd);
               }

@@ -247,10 +247,10 @@ namespace SelriVel.Migration.Tools
                     f_objItemInfo.StartTime = Convert.ToDateTime(f_objCalendarTable.Rows[i]["Start Time"].ToString());
                     f_objSubItemInfo.StrStart = f_objCalendarTable.Rows[i]["Start Time"].ToString();
                     f_objItemInfo.EndTime = Convert.ToDateTime(f_objCalendarTable.Rows[i]["End Time"].ToString());
-                    f_objSubItemInfo.StrEnd = f_objCalendarTable.Rows[i]["End Time"].ToString(); ;
+                    f_objSubItemInfo.StrEnd = f_objCalendarTable.Rows[i]["End Time"].ToString();
                     f_objItemInfo.Text = f_objCalendarTable.Rows[i]["Summary"].ToString();
-                    f_objSubItemInfo.StrSummary = f_objCalendarTable.Rows[i]["Summary"].ToString(); ;
-                    f_objSubItemInfo.StrLocation = f_objCalendarTable.Rows[i]["Location"].ToString(); ;
+                    f_objSubItemInfo.StrSummary = f_objCalendarTable.Rows[i]["Summary"].ToString();
+                    f_objSubItemInfo.StrLocation = f_objCalendarTable.Rows[i]["Location"].ToString();
                     f_objSubItemInfo.StrAttendee = f_objCalendarTable.Rows[i]["Attendee"].ToString();
                     f_objSubItemInfo.StrTimeZone = f_objCalendarTable.Rows[i]["Timezone"].ToString();
                     f_objSubItemInfo.StrNote = f_objCalendarTable.Rows[i]["Body"].ToString();
