@@ -4,7 +4,7 @@ namespace ZipFileReader
 {
     class Win32
     {
-        [DllImport("shell32.dll", EntryPoint = "SHGetFileInfo")]
+        [DllImport("shell32.dll", EntryPoint = "SHGetFileInfo", CharSet = CharSet.Auto)]
         public static extern System.IntPtr SHGetFileInfo(string pszPath, uint dwFileAttributes,
           ref SHFILEINFO psfi, uint cbSizeFileInfo, uint uFlags);
     }

@@ -795,7 +795,7 @@ namespace ZipFileReader
 
                 this.getMimeFromChilkat(objChilkat, folderPath);
 
-                string strFolderName = folderPath.Substring(folderPath.LastIndexOf("//") + 1);
+                string strFolderName = folderPath.Substring(folderPath.LastIndexOf(Path.DirectorySeparatorChar) + 1);
 
                 if (StatusUpdate != null)
                     StatusUpdate(folderPath, strFolderName, strSubject, m_intEmailCount, m_intErrorCount);
@@ -2250,7 +2250,7 @@ namespace ZipFileReader
                             }
                             else
                             {
-                                break;
+                                continue;
                             }
                             if (obNode.Attributes["OPFAttachmentName"] != null)
                             {
@@ -2307,6 +2307,7 @@ namespace ZipFileReader
         private bool addAttachment(FileStream p_objZipFileStream ,string p_strFileName, ZipFileEntry p_objAttachFileEntry)
         {
             string strAbsPath;
+            bool blnAdded = false;
             try
             {
                 m_objAttachProp = new AttachmentProperties();
@@ -2370,6 +2371,7 @@ namespace ZipFileReader
                                 f_objOut.Close();
                                 this.addAttachmentEMLMail(objAttachObject, i, strAbsPath);
                                 objAttachTemp.Add(p_objAttachFileEntry);
+                                blnAdded = true;
                                 File.Delete(strAbsPath);
                             }
                         }
@@ -2379,7 +2381,7 @@ namespace ZipFileReader
                         m_objLogFile.Error("ZipFile Class -> addAttachment() :: " + exc.Message);
                         m_objLogFile.Error("Stack Strace :: " + exc.StackTrace);
                     }
-                    return true;
+                    return blnAdded;
                 }
             }
             catch (System.Exception exc)

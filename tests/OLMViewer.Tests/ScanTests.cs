@@ -38,7 +38,9 @@ namespace OLMViewer.Tests
 
             DataRow attachment = db.getAttachMentInfoFromDB(Convert.ToInt64(mail["EmailID"])).Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal("report.txt", attachment["FileName"]);
-            Assert.Equal("Lunch", db.getEmailsFromFolderPath("Sent Items", fileId).Tables[0].Rows[0]["Subject"]);
+            DataRow lunch = db.getEmailsFromFolderPath("Sent Items", fileId).Tables[0].Rows[0];
+            Assert.Equal("Lunch", lunch["Subject"]);
+            Assert.Empty(db.getAttachMentInfoFromDB(Convert.ToInt64(lunch["EmailID"])).Tables[0].Rows);
 
             DataTable calendar = db.getCalendarInfoFromDB(fileId.ToString()).Tables[0];
             DataRow meeting = calendar.Rows.Cast<DataRow>().Single(r => r["Summary"].ToString() == "Team meeting");

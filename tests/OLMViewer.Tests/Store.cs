@@ -15,6 +15,7 @@ namespace OLMViewer.Tests
     static class Store
     {
         public static readonly string Attachment = "com.microsoft.__Attachments/report.txt";
+        public static readonly string Menu = "com.microsoft.__Attachments/menu.pdf";
 
         public static void Reset()
         {
@@ -30,10 +31,13 @@ namespace OLMViewer.Tests
             return new List<KeyValuePair<string, string>>
             {
                 Entry(Attachment, "Figures for the third quarter."),
+                Entry(Menu, "Soup of the day."),
+                // the report comes after an inline picture without address; the menu has no name
                 Entry(OlmFile.Messages + "Inbox/__message_attachment__1.xml",
-                    OlmFile.Mail("Quarterly report", "Please find the report attached.", "ann@example.com", "bob@example.com,cy@example.com", "dee@example.com", Attachment)),
+                    OlmFile.Mail("Quarterly report", "Please find the report attached.", "ann@example.com", "bob@example.com,cy@example.com", "dee@example.com", Attachment)
+                    .Replace("<OPFMessageCopyAttachmentList>", "<OPFMessageCopyAttachmentList><messageAttachment OPFAttachmentName=\"logo.png\"/>")),
                 Entry(OlmFile.Messages + "Sent Items/__message_attachment__2.xml",
-                    OlmFile.Mail("Lunch", "Noon at the corner cafe?", "bob@example.com", "ann@example.com", "", null)),
+                    OlmFile.Mail("Lunch", "Noon at the corner cafe?", "bob@example.com", "ann@example.com", "", Menu).Replace(" OPFAttachmentName=\"menu.pdf\"", "")),
                 Entry("Accounts/me@example.com/Calendar.xml", "<appointments><appointment>"
                     + "<OPFCalendarEventCopySummary>Team meeting</OPFCalendarEventCopySummary>"
                     + "<OPFCalendarEventCopyLocation>Room 4</OPFCalendarEventCopyLocation>"
