@@ -108,7 +108,7 @@ namespace OLMManager
         /// </summary>
         /// <param name="p_strScrFilePath">File to be readed.</param>
         /// <param name="p_strDestPath">Destination path for raw files.</param>
-        /// <returns>success/fail</returns>
+        /// <returns>true when the file is already stored, false when it is read afresh.</returns>
         public bool callReadZipFile(string p_strScrFilePath, string p_strDestPath)
         {
             bool bRetVal = false;
@@ -132,7 +132,7 @@ namespace OLMManager
                     }
 
                     //Read The file and get its size and send it to method which enters information to database.
-                    FileStream f_objFile = new FileStream(p_strScrFilePath, FileMode.Open);
+                    FileStream f_objFile = new FileStream(p_strScrFilePath, FileMode.Open, FileAccess.Read);
                     bCondition = callInsertFileInfo(Path.GetFileName(p_strScrFilePath), p_strScrFilePath, f_objFile.Length.ToString(), "no",System.DateTime.Now.ToString(),"");
                    
                    
@@ -862,7 +862,7 @@ namespace OLMManager
                 filter[0].Operator  = PrinoVex.Archiving.Engine.Operator.EQUALTO;
                 filter[0].Value     = p_strFileId;
 								
-                ListDictionary dict = f_objdb.getDataTypes(TableName.StrTBLCalendar);
+                ListDictionary dict = f_objdb.getDataTypes(TableName.StrTBLTasks);
                 strFilter = f_objdb.prepareFilter(filter, dict);
 
                 set = f_objdb.ReadRecord(TableName.StrTBLTasks, strField, strFilter);
@@ -920,7 +920,7 @@ namespace OLMManager
                 filter[0].Operator  = PrinoVex.Archiving.Engine.Operator.EQUALTO;
                 filter[0].Value     = p_strFileId;
 								
-                ListDictionary dict = f_objdb.getDataTypes(TableName.StrTBLCalendar);
+                ListDictionary dict = f_objdb.getDataTypes(TableName.StrTBLContact);
                 strFilter = f_objdb.prepareFilter(filter, dict);
 
                 set = f_objdb.ReadRecord(TableName.StrTBLContact, strField, strFilter);

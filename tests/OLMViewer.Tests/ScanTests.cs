@@ -20,7 +20,10 @@ namespace OLMViewer.Tests
         {
             Store.Reset();
             string olm = OlmFile.Write(Store.Sample());
-            int fileId = Store.Scan(olm);
+            int fileId;
+            // another program reading the archive does not stop the scan
+            using (File.OpenRead(olm))
+                fileId = Store.Scan(olm);
             AddOLMToDatabase db = new AddOLMToDatabase();
 
             DataTable folders = db.getFolderInfoFromFileId(fileId).Tables[0];
