@@ -116,7 +116,7 @@ namespace OLMViewer.Tests
                     new Filter { FieldName = "Size", Value = 1.5 } };
                 Assert.True(dal.CreateRecord("File_Info", values, types));
                 Assert.True(dal.UpdateRecord("File_Info", new[] { "Status", "ScanTime" }, new[] { "yes", null }, "FileId", "1"));
-                bySize = dal.prepareFilter(new[] { new Filter { FieldName = "Size", Value = 1.5 } }, types);
+                bySize = dal.prepareFilter(new[] { new Filter { FieldName = "Size", Value = 1.5 }, new Filter { FieldName = "Location", Operator = Operator.NOTEQUALTO } }, types);
             }
             finally
             {
@@ -124,6 +124,9 @@ namespace OLMViewer.Tests
             }
             DataRow file = dal.ReadRecord("File_Info", new[] { "FileName", "Location", "Size", "Status" }, bySize).Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal(new object[] { "O'Brien.olm", "/mail/O'Brien.olm", "1.5", "yes" }, file.ItemArray);
+
+            dal.IndexQuery();
+            Assert.Single(dal.ExecuteRead(new StringBuilder("SELECT name FROM sqlite_master WHERE name = 'EmailIndex'")).Tables[0].Rows);
         }
     }
 }

@@ -744,6 +744,10 @@ namespace PrinoVex.Archiving.Engine
                     {
                         filterString = filterString + temp.Replace(" = ", " Is ") + value;
                     }
+                    else if (temp.EndsWith("<>") && value == "null")
+                    {
+                        filterString = filterString + temp.Replace("<>", "Is Not ") + value;
+                    }
                     else
                     {
                         filterString = filterString + temp + value;
@@ -1172,7 +1176,7 @@ namespace PrinoVex.Archiving.Engine
                 query = "DROP INDEX EmailIndex; ";
                 ExecuteQuery(new StringBuilder(query));
 
-                query = "CREATE INDEX [EmailIndex] ON [Email] ([EmailID],[ReceivedTime])";
+                query = "CREATE INDEX [EmailIndex] ON [Emails] ([EmailID],[ReceivedTime])";
                 ExecuteQuery(new StringBuilder(query));
                 
 
@@ -1222,11 +1226,11 @@ namespace PrinoVex.Archiving.Engine
                 conn = getConnection();
                 conn.Open();
 
-                query = "DROP INDEX EmailIndex; ";
+                query = "DROP INDEX IF EXISTS EmailIndex; ";
                 cmd = getCommand(query, conn);
                 cmd.ExecuteNonQuery();
 
-                query = "CREATE INDEX [EmailIndex] ON [Email] ([EmailID],[ReceivedTime])";
+                query = "CREATE INDEX [EmailIndex] ON [Emails] ([EmailID],[ReceivedTime])";
                 cmd1 = getCommand(query, conn);
                 cmd1.ExecuteNonQuery();
 
