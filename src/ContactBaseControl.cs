@@ -531,7 +531,7 @@ namespace SelriVel.Migration.Tools
                     lnkLblFirst.Enabled = true;
                     lnkLblPrevious.Enabled = true;
                }
-                tblContactBase.Controls.Clear();
+                while (tblContactBase.Controls.Count > 0) tblContactBase.Controls[0].Dispose();
                 if (Message.bIsSearch)
                 {
                     readValues(m_objSearchDataTable, m_intContactStrat, m_intContactEnd);
@@ -571,7 +571,7 @@ namespace SelriVel.Migration.Tools
                     lnkLblNext.Enabled = true;
                     lnklblLast.Enabled = true;
                  }
-                tblContactBase.Controls.Clear();
+                while (tblContactBase.Controls.Count > 0) tblContactBase.Controls[0].Dispose();
                 if (Message.bIsSearch)
                 {
                     readValues(m_objSearchDataTable, m_intContactStrat, m_intContactEnd);
@@ -600,7 +600,7 @@ namespace SelriVel.Migration.Tools
                 lnkLblFirst.Enabled = false;
                 m_intContactStrat = 0;
                 m_intContactEnd = m_intContactPageSize;
-                tblContactBase.Controls.Clear();
+                while (tblContactBase.Controls.Count > 0) tblContactBase.Controls[0].Dispose();
                 if (Message.bIsSearch)
                 {
                     readValues(m_objSearchDataTable, m_intContactStrat, m_intContactEnd);
@@ -644,7 +644,7 @@ namespace SelriVel.Migration.Tools
                 m_intCurrentContact = m_intContactStrat - 1;
 
                 m_intContactEnd = m_intContactStrat + m_intContactPageSize;
-                tblContactBase.Controls.Clear();
+                while (tblContactBase.Controls.Count > 0) tblContactBase.Controls[0].Dispose();
                 if (Message.bIsSearch)
                 {
                     readValues(m_objSearchDataTable, m_intContactStrat, m_intContactEnd);
@@ -689,7 +689,7 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                DataTable objSearchTable = this.SelectRowsFromDataTable(m_objDatatable, "Name like '%" + EscapeLikeValue(p_SearchValue) + "%'").ToTable();
+                DataTable objSearchTable = (this.SelectRowsFromDataTable(m_objDatatable, "Name like '%" + EscapeLikeValue(p_SearchValue) + "%'") ?? new DataView(m_objDatatable.Clone())).ToTable();
                 
                 
                 m_intContactStrat = 0;
@@ -715,7 +715,7 @@ namespace SelriVel.Migration.Tools
                   Message.bIsSearch = true;
                   lnkLblFirst.Enabled = false;
                   lnkLblPrevious.Enabled = false;
-                  tblContactBase.Controls.Clear();
+                  while (tblContactBase.Controls.Count > 0) tblContactBase.Controls[0].Dispose();
                   readValues(objSearchTable, m_intContactStrat, m_intContactEnd);
               }
               else

@@ -43,8 +43,9 @@ namespace SelriVel.Migration.Tools
                 // Invoke the 'assignValues()'method which accepts a parameter of 
                 // type 'ContactTempProp'
                 objViewControlMore.assignValues(objProp);
-                // Show the form.
+                // Show the form, then release it once it is closed.
                 objViewControlMore.ShowDialog();
+                objViewControlMore.Dispose();
             }
             catch (Exception ex)
             {

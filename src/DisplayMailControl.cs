@@ -86,8 +86,11 @@ namespace SelriVel.Migration.Tools
                             loadTaskViewControl();
                         }
                         
-                        l_objSelectedRow = m_objPagingCntrl.DataGrid.Rows[0];
-                        displayTaskToBrowser(l_objSelectedRow);
+                        if (m_objPagingCntrl.DataGrid.Rows.Count > 0)
+                        {
+                            l_objSelectedRow = m_objPagingCntrl.DataGrid.Rows[0];
+                            displayTaskToBrowser(l_objSelectedRow);
+                        }
                     }
                     else if (l_strPath.Contains(Message.StrContact))
                     {
@@ -465,6 +468,7 @@ namespace SelriVel.Migration.Tools
                 String l_pathHtml = Path.Combine(Application.StartupPath, Path.Combine("Page", "preview.html"));
                 Uri l_uriHtml = new Uri(l_pathHtml);
                 l_objBrowser.Url = l_uriHtml;
+                l_objBrowser.ParentChanged += delegate { if (l_objBrowser.Parent == null) l_objBrowser.Dispose(); };
                 pnlBack.Controls.Clear();
                 pnlBack.Controls.Add(l_objBrowser);
             }
@@ -804,10 +808,10 @@ namespace SelriVel.Migration.Tools
                         l_strMonth = "August";
                         break;
                     case "9":
-                        l_strMonth = "Sepyember";
+                        l_strMonth = "September";
                         break;
                     case "10":
-                        l_strMonth = "Octomber";
+                        l_strMonth = "October";
                         break;
                     case "11":
                         l_strMonth = "November";
@@ -893,6 +897,11 @@ namespace SelriVel.Migration.Tools
             {
                 m_objLogFile.Error("DisplayMailControl Class -> readMailDataFromFile() ::" + f_ex.Message);
                 m_objLogFile.Error("Stack Strace :: " + f_ex.StackTrace);
+            }
+            finally
+            {
+                if (l_objMyStream != null)
+                    l_objMyStream.Close();
             }
             return l_strBody;
         }

@@ -655,7 +655,7 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                pnlMain.Controls.Clear();
+                while (pnlMain.Controls.Count > 0) pnlMain.Controls[0].Dispose();
                 PrinoVex.UIFramework.WelCome objWelcomeCntrl = new PrinoVex.UIFramework.WelCome();
                 objWelcomeCntrl.FirstLink = "Scan Mac Outlook File";
                 objWelcomeCntrl.FirstLinkText = "Start scanning Mac Outlook File for reading mails.";
@@ -787,7 +787,7 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                    pnlMain.Controls.Clear();
+                    while (pnlMain.Controls.Count > 0) pnlMain.Controls[0].Dispose();
                     DisplayMailControl objDisplayMailController = new DisplayMailControl();
                     objDisplayMailController.Dock = DockStyle.Fill;
                     pnlMain.Controls.Add(objDisplayMailController);
@@ -808,7 +808,7 @@ namespace SelriVel.Migration.Tools
         {
             try
             {
-                pnlMain.Controls.Clear();
+                while (pnlMain.Controls.Count > 0) pnlMain.Controls[0].Dispose();
                 ScannedFileCtrl objScannedFileCtrl = new ScannedFileCtrl();
                 objScannedFileCtrl.Dock = DockStyle.Fill;
                 pnlMain.Controls.Add(objScannedFileCtrl);
@@ -1073,7 +1073,7 @@ namespace SelriVel.Migration.Tools
                     Message.ObjProcessing.Dispose();
                     Message.bFileScanning = false;
                     m_objStopWatch.Stop();
-                    m_strScanTime = m_objStopWatch.Elapsed.TotalMinutes.ToString();
+                    m_strScanTime = m_objStopWatch.Elapsed.TotalMinutes.ToString("F6", System.Globalization.CultureInfo.InvariantCulture);
                     m_strScanTime = m_strScanTime.Substring(0, m_strScanTime.IndexOf('.') + 2);
                     Util.ShowAlert(Message.StrCompanyName, Message.StrAppName, "File scanning is completed.", Choice.OK, IconType.INFORMATION);
                     toolStripStatuslblName.Text = "File Scanning is Completed";

@@ -7,10 +7,14 @@ using System.Windows.Forms;
 namespace OLMViewer.Tests
 {
     /// <summary>
-    /// Answers the modal dialogs an action opens, one button a dialog ("Button", or "Button:text" to type the text first), and records what each dialog said.
+    /// Answers the modal dialogs an action opens, one button a dialog ("Button", or "Button:text" to type the text first;
+    /// "Close" closes a dialog without buttons), and records what each dialog said. A dialog without the button, such as
+    /// Processing, is left to close by itself.
     /// </summary>
     static class Dialogs
     {
+        public static Form Last;
+
         public static List<string> Answer(Action action, params string[] buttons)
         {
             List<string> said = new List<string>();
@@ -21,11 +25,19 @@ namespace OLMViewer.Tests
                 Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
                 if (dialog == null || answers.Count == 0)
                     return;
+                string[] answer = answers.Peek().Split(new[] { ':' }, 2);
+                Button button = Find<Button>(dialog).FirstOrDefault(b => b.Text.Replace("&", "") == answer[0]);
+                if (button == null && answer[0] != "Close")
+                    return;
+                answers.Dequeue();
                 said.Add(Text(dialog));
-                string[] answer = answers.Dequeue().Split(new[] { ':' }, 2);
-                foreach (TextBox input in Find<TextBox>(dialog))
+                Last = dialog;
+                foreach (Control input in Find<Control>(dialog).Where(c => c is TextBox || (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown)))
                     input.Text = answer.Length > 1 ? answer[1] : input.Text;
-                Find<Button>(dialog).First(b => b.Text.Replace("&", "") == answer[0]).PerformClick();
+                if (button == null)
+                    dialog.Close();
+                else
+                    button.PerformClick();
             };
             timer.Start();
             try { action(); }

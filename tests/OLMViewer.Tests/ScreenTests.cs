@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using OLMManager;
 using PrinoVex.UIFramework;
@@ -29,13 +32,17 @@ namespace OLMViewer.Tests
 
             DataGridViewRow stored = Dialogs.Find<DataGridView>(form).Single().Rows.Cast<DataGridViewRow>().Single();
             Assert.Equal(olm, stored.Cells["Location"].Value);
+            ScannedFileCtrl history = Dialogs.Find<ScannedFileCtrl>(form).Single();
             Dialogs.Find<Button>(form).Single(b => b.Text == "Open").PerformClick();
+            Assert.True(history.IsDisposed);
 
             TreeNode root = Dialogs.Find<TreeView>(form).Single().Nodes.Cast<TreeNode>().Single();
             Assert.Equal(System.IO.Path.GetFileNameWithoutExtension(olm), root.Text);
             Assert.Equal(new[] { "Archive", "Calendar", "Inbox", "Sent Items", "Task" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
             Action<string> select = folder => root.TreeView.SelectedNode = root.Nodes.Cast<TreeNode>().Single(n => n.Text == folder);
+            WebBrowser welcomePage = Dialogs.Find<WebBrowser>(form).Single();
             select("Inbox");
+            Assert.True(welcomePage.IsDisposed);
 
             MSGPreview preview = Dialogs.Find<MSGPreview>(form).Single();
             string header = Dialogs.Find<Label>(preview).Single().Text;
@@ -43,6 +50,7 @@ namespace OLMViewer.Tests
             Assert.Contains("Subject: Quarterly report", header);
             Assert.Contains("Attachments: report.txt", header);
             Assert.Equal("Please find the report attached.", Dialogs.Find<TextBox>(preview).Single().Text);
+            System.IO.File.Open(olm, System.IO.FileMode.Open, System.IO.FileAccess.ReadWrite, System.IO.FileShare.None).Dispose();
             Assert.Contains(Dialogs.Find<Label>(form), l => l.Text == "Mail Count: 1");
 
             select("Task");
@@ -55,6 +63,34 @@ namespace OLMViewer.Tests
         }
 
         [Fact]
+        public void ScanningThroughTheMainFormGrowsTheTreeAndStoresTheFileWithItsScanTime()
+        {
+            Store.Reset();
+            string olm = OlmFile.Write(Store.Sample());
+            formMain form = new formMain();
+            List<string> said;
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                form.Show();
+                said = Dialogs.Answer(form.openOLMFileDialog, "Open:" + olm, "OK", "Yes");
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Contains("File scanning is completed.", said[1]);
+            Assert.Contains("Do you want to store scanned file?", said[2]);
+            TreeNode root = Dialogs.Find<TreeView>(form).Single().Nodes.Cast<TreeNode>().Single();
+            Assert.Equal(new[] { "Calendar", "Contact", "Inbox", "Sent Items", "Task" }, root.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(t => t));
+            DataRow file = new AddOLMToDatabase().getResultOfSelectQuery(new StringBuilder("SELECT Status, ScanTime FROM File_Info")).Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal("yes", file["Status"]);
+            Assert.Matches(@"^\d+\.\d Min$", file["ScanTime"].ToString());
+            form.Dispose();
+        }
+
+        [Fact]
         public void RecurrenceTextDescribesTheStoredPattern()
         {
             Store.Reset();
@@ -64,6 +100,10 @@ namespace OLMViewer.Tests
             DisplayMailControl display = new DisplayMailControl();
             Assert.Equal("Occurs Weekly on Monday from " + meeting["RecStartDate"] + " To " + meeting["RecEndDate"], display.readRecurrence(meeting));
             Assert.Equal("", display.readRecurrence(events.Single(r => r["Summary"].ToString() == "Dentist")));
+            meeting["RecPattern"] = "Absolute Yearly";
+            meeting["Months"] = "9";
+            meeting["DayOfMonth"] = "14";
+            Assert.StartsWith("Occurs every September on 14 from ", display.readRecurrence(meeting));
         }
 
         [Fact]
@@ -111,9 +151,15 @@ namespace OLMViewer.Tests
                 Assert.Equal(12, names().Count());
 
                 Func<string, LinkLabel> link = name => Dialogs.Find<LinkLabel>(cards).Single(l => l.Name == name);
-                Action<string> click = name => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(link(name), new object[] { new LinkLabelLinkClickedEventArgs(link(name).Links[0]) });
+                Action<LinkLabel> press = label => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
+                Action<string> click = name => press(link(name));
+                LinkLabel more = Dialogs.Find<LinkLabel>(cards).First(l => l.Name == "lnklblMoreView");
+                Assert.Contains("Detail Contact Information", Dialogs.Answer(() => press(more), "Close").Single());
+                Assert.True(Dialogs.Last.IsDisposed);
+                ContactControl first = Dialogs.Find<ContactControl>(cards).First();
                 click("lnkLblNext");
+                Assert.True(first.IsDisposed);
                 Assert.Equal("Person 13", names().First());
                 Assert.Equal(12, names().Count());
                 Assert.False(link("lnkLblNext").Enabled || link("lnklblLast").Enabled);
@@ -138,6 +184,11 @@ namespace OLMViewer.Tests
                 Assert.Contains("No such contact found.", Dialogs.Answer(find.PerformClick, "OK").Single());
                 search.Text = " ";
                 Assert.Contains("Please enter name.", Dialogs.Answer(find.PerformClick, "OK").Single());
+
+                ContactBaseControl none = new ContactBaseControl(contacts.Clone(), 12);
+                form.Controls.Add(none);
+                Dialogs.Find<TextBox>(none).Single().Text = "Person";
+                Assert.Contains("No such contact found.", Dialogs.Answer(Dialogs.Find<Button>(none).Single().PerformClick, "OK").Single());
             }
         }
     }
